@@ -1,0 +1,228 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Telerik.WebControls;
+using Telerik.QuickStart;
+
+namespace Telerik.ChartExamplesVB.ChartTypes.Pie
+{
+	/// <summary>
+	/// Code-behind for the pie chart page. Unlike the other chart pages, it declares a single
+	/// chart, RadChart1, along with six images and a text box.
+	/// </summary>
+	public class DefaultVB : Telerik.QuickStart.XhtmlPage
+	{
+		/// <summary>
+		/// The fields stay null until their property setters assign them.
+		/// </summary>
+		private Telerik.WebControls.RadChart _RadChart1;
+		private System.Web.UI.HtmlControls.HtmlImage _Img1;
+		private System.Web.UI.HtmlControls.HtmlImage _Img2;
+		private System.Web.UI.HtmlControls.HtmlImage _Img3;
+		private System.Web.UI.HtmlControls.HtmlImage _Img6;
+		private System.Web.UI.HtmlControls.HtmlImage _Img4;
+		private System.Web.UI.HtmlControls.HtmlImage _Img5;
+		private System.Web.UI.WebControls.TextBox _textBox1;
+
+		/// <summary>
+		/// Subscribing in the constructor guarantees both handlers exist before Init fires. Init is
+		/// raised before Load.
+		/// </summary>
+		public DefaultVB()
+		{
+			base.Init += new System.EventHandler(Page_Init);
+			base.Load += new System.EventHandler(Page_Load);
+		}
+
+		protected virtual System.Web.UI.WebControls.TextBox textBox1
+		{
+			get
+			{
+				return _textBox1;
+			}
+			// Synchronized locks the page instance for the duration of the setter only. Reads
+			// through the getter are not locked.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_textBox1 != null)
+				{
+				}
+				_textBox1 = value;
+				if (_textBox1 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img1
+		{
+			get
+			{
+				return _Img1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img1 != null)
+				{
+				}
+				_Img1 = value;
+				if (_Img1 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img2
+		{
+			get
+			{
+				return _Img2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img2 != null)
+				{
+				}
+				_Img2 = value;
+				if (_Img2 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img3
+		{
+			get
+			{
+				return _Img3;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img3 != null)
+				{
+				}
+				_Img3 = value;
+				if (_Img3 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img4
+		{
+			get
+			{
+				return _Img4;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img4 != null)
+				{
+				}
+				_Img4 = value;
+				if (_Img4 != null)
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// This is the page's only chart property, and there is no second chart member.
+		/// </summary>
+		protected virtual Telerik.WebControls.RadChart RadChart1
+		{
+			get
+			{
+				return _RadChart1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_RadChart1 != null)
+				{
+				}
+				_RadChart1 = value;
+				if (_RadChart1 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img5
+		{
+			get
+			{
+				return _Img5;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img5 != null)
+				{
+				}
+				_Img5 = value;
+				if (_Img5 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual System.Web.UI.HtmlControls.HtmlImage Img6
+		{
+			get
+			{
+				return _Img6;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (_Img6 != null)
+				{
+				}
+				_Img6 = value;
+				if (_Img6 != null)
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// DebuggerStepThrough makes the debugger skip stepping into this method.
+		/// </summary>
+		[System.Diagnostics.DebuggerStepThrough()]
+		private void InitializeComponent()
+		{
+		}
+
+		#region Page lifecycle event handlers
+
+		/// <summary>
+		/// Init calls InitializeComponent, so it finishes before Load begins.
+		/// </summary>
+		private void Page_Init(object sender, System.EventArgs e)
+		{
+			InitializeComponent();
+		}
+		
+		
+		/// <summary>
+		/// Load performs no work on the controls.
+		/// </summary>
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+		
+		#endregion
+		
+		private object designerPlaceholderDeclaration;
+	}
+	
+}

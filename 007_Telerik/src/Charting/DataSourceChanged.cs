@@ -1,0 +1,9 @@
+using System;
+
+namespace Telerik.Charting
+{
+	/// <summary>
+	/// Delegate for the DataSourceChanged event.
+	/// </summary>
+	public delegate void DataSourceChanged(object sender, EventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace Telerik.Charting
+{
+	/// <summary>
+	/// Sets the data string to the appropriate chart control.
+	/// </summary>
+	public delegate void DataSourceDesignerConfigure();
+}

@@ -1,0 +1,7 @@
+namespace Telerik.Charting
+{
+	/// <summary>
+	/// Card binder for the designer.
+	/// </summary>
+	public delegate void GetData();
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Telerik.Charting
+{
+	/// <summary>
+	/// Gets a list of data views used for the current chart control.
+	/// </summary>
+	public delegate List<string> GetDataSourcesList();
+}

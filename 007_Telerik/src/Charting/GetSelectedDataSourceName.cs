@@ -1,0 +1,7 @@
+namespace Telerik.Charting
+{
+	/// <summary>
+	/// Sets the name of the data view to be used for the designer.
+	/// </summary>
+	public delegate string GetSelectedDataSourceName();
+}
