@@ -1,8 +1,5 @@
 using Renlaza.AVS.Business.Installers.Wrapper;
 using Renlaza.AVS.Common.Entities;
-using Renlaza.AVS.Common.Enumerations;
-using Renlaza.AVS.Common.Exceptions;
-using Renlaza.AVS.Common.Helpers;
 using Renlaza.AVS.Common.Interfaces.Business.Admin.Installers;
 using System;
 using System.IO;
