@@ -321,7 +321,8 @@ namespace Renlaza.AVS.WebConfigurator
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("imageList2.ImageStream");
+            // No ImageListStreamer resource can be made with Mono: the close image is added from the project resources.
+            this.imageList2.Images.Add(Renlaza.AVS.WebConfigurator.Properties.Resources.close);
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "close.png");
             // 

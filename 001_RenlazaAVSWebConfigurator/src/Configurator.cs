@@ -3,6 +3,7 @@ namespace Renlaza.AVS.WebConfigurator
     using System;
     using System.Configuration;
     using System.IO;
+    using System.Reflection;
     using System.Windows.Forms;
     using System.Xml;
     using Renlaza.AVS.WebConfigurator.Bussiness.Rules;
@@ -97,13 +98,34 @@ namespace Renlaza.AVS.WebConfigurator
             {
                 // GetData and the save handler read the file location from this key, so it must be
                 // set before GetData runs.
-                ConfigurationManager.AppSettings["RutaConsola"] = filePath;
+                SetRutaConsola(filePath);
                 this.GetData();
                 this.BtnGuardar.Enabled = true;
                 this.btnTest.Enabled = true;
             }
 
             this.CleanTextFields();
+        }
+
+        /// <summary>
+        /// Guarda en RutaConsola la ruta del Web.config elegido. Mono's AppSettings collection is
+        /// read-only and rebuilt from the program's loaded configuration on each read, so there the
+        /// value is set in that configuration.
+        /// </summary>
+        /// <param name="filePath">path del web.config</param>
+        private static void SetRutaConsola(string filePath)
+        {
+            try
+            {
+                ConfigurationManager.AppSettings["RutaConsola"] = filePath;
+            }
+            catch (NotSupportedException)
+            {
+                object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
+                var loaded = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(system, null);
+                loaded.AppSettings.Settings.Remove("RutaConsola");
+                loaded.AppSettings.Settings.Add("RutaConsola", filePath);
+            }
         }
 
         #region Events
@@ -161,9 +183,8 @@ namespace Renlaza.AVS.WebConfigurator
                     //// Desencriptar seccion
                     this.UnProtectSection(this.config.AppSettings.SectionInformation.SectionName);
                     this.UnProtectSection(this.config.ConnectionStrings.SectionInformation.SectionName);
-                    // Saving before the XmlDocument load below lets that raw XML read see the
-                    // decrypted contents.
-                    this.config.Save();
+                    // UnProtectSection saves a decrypted section at once, so the XmlDocument load
+                    // below sees the decrypted contents; a file with nothing to decrypt is not written.
 
                     confiles = confile.ExeConfigFilename.ToString();
                     // The license address is read from the raw XML. The database values are read
@@ -361,7 +382,8 @@ namespace Renlaza.AVS.WebConfigurator
                 if (section != null && section.SectionInformation.IsProtected)
                 {
                     section.SectionInformation.UnprotectSection();
-                    this.config.Save();
+                    // Full mode: Mono's Modified mode drops the other sections read so far from the file.
+                    this.config.Save(ConfigurationSaveMode.Full);
                 }
             }
             catch (Exception ex)
@@ -416,7 +438,7 @@ namespace Renlaza.AVS.WebConfigurator
             {
                 // A newly chosen file replaces the current path. GetData then decrypts and loads
                 // it in the same way as at startup.
-                ConfigurationManager.AppSettings["RutaConsola"] = this.openFileDialog1.FileName;
+                SetRutaConsola(this.openFileDialog1.FileName);
                 this.GetData();
                 this.BtnGuardar.Enabled = true;
                 this.btnTest.Enabled = true;
