@@ -731,6 +731,7 @@ namespace Telerik.WebControls
 							}
 							break;
 						case ChartLegendItemMark.Rectangle:
+						case ChartLegendItemMark.Square:
 							if(b!=null)
 								graphic.FillRectangle(b, symbolRect);
 							if(p!=null)
@@ -745,6 +746,43 @@ namespace Telerik.WebControls
 								graphic.FillPolygon(b, points);
 							if(p!=null)
 								graphic.DrawPolygon(p, points);
+							break;
+						case ChartLegendItemMark.Star:
+							// five points on the outer circle, with inner corners at 0.4 of its radius
+							System.Drawing.PointF[] star = new System.Drawing.PointF[10];
+							float cx = symbolRect.Left + symbolRect.Width / 2f, cy = symbolRect.Top + symbolRect.Height / 2f;
+							for (int k = 0; k < 10; k++)
+							{
+								double r = (k % 2 == 0 ? 1.0 : 0.4) * symbolRect.Width / 2.0;
+								double angle = -Math.PI / 2 + k * Math.PI / 5;
+								star[k] = new System.Drawing.PointF(cx + (float)(r * Math.Cos(angle)), cy + (float)(r * Math.Sin(angle)));
+							}
+							if(b!=null)
+								graphic.FillPolygon(b, star);
+							if(p!=null)
+								graphic.DrawPolygon(p, star);
+							break;
+						case ChartLegendItemMark.Arrow:
+							// pointing right: a shaft of the middle third and a head of the right half
+							int third = symbolRect.Height / 3, middle = symbolRect.Left + symbolRect.Width / 2;
+							System.Drawing.Point[] arrow = new System.Drawing.Point[] {
+								new System.Drawing.Point(symbolRect.Left, symbolRect.Top + third),
+								new System.Drawing.Point(middle, symbolRect.Top + third),
+								new System.Drawing.Point(middle, symbolRect.Top),
+								new System.Drawing.Point(symbolRect.Right, symbolRect.Top + symbolRect.Height / 2),
+								new System.Drawing.Point(middle, symbolRect.Bottom),
+								new System.Drawing.Point(middle, symbolRect.Bottom - third),
+								new System.Drawing.Point(symbolRect.Left, symbolRect.Bottom - third) };
+							if(b!=null)
+								graphic.FillPolygon(b, arrow);
+							if(p!=null)
+								graphic.DrawPolygon(p, arrow);
+							break;
+						case ChartLegendItemMark.Line:
+							// a bar of the middle third across the marker
+							Rectangle line = new Rectangle(symbolRect.Left, symbolRect.Top + symbolRect.Height / 3, symbolRect.Width, Math.Max(1, symbolRect.Height / 3));
+							if(b!=null)
+								graphic.FillRectangle(b, line);
 							break;
 					}
 

@@ -125,7 +125,7 @@ namespace Telerik.WebControls
         /// joins once the figure is closed. The radius is capped per corner against the two corners
         /// that share its sides.
         /// </summary>
-        private GraphicsPath GetGraphicsPath()
+        internal GraphicsPath GetGraphicsPath()
         {
             GraphicsPath path = new GraphicsPath();
             int shapeRoundSize = _corners.RoundSize;
@@ -322,7 +322,7 @@ namespace Telerik.WebControls
             {
                 graphics.SetClip(grPath);
 
-                if (this.FillStyle == FillStyle.Image && this.ImageMode == ImageMode.Normal)
+                if (this.FillStyle == FillStyle.Image && this.ImageMode == ImageMode.Align)
                 {
                     DrawAlignedImage();
                 }
@@ -425,6 +425,24 @@ namespace Telerik.WebControls
         {
             this.graphics = graphics;
             Draw();
+        }
+
+        /// <summary>
+        /// Draws only the border, over what was drawn since the shape itself, with the rectangle
+        /// and graphics of the last Draw.
+        /// </summary>
+        internal void DrawBorder()
+        {
+            using (GraphicsPath grPath = GetGraphicsPath())
+            {
+                using (Pen rectPen = GetPen())
+                {
+                    if (rectPen != null)
+                    {
+                        graphics.DrawPath(rectPen, grPath);
+                    }
+                }
+            }
         }
 
 		/// <summary>

@@ -244,7 +244,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Gets or sets data points which apply to the series.
 		/// </summary>
-		[@Category("Series")]
+		[Category("Series")]
 		[Description("Data items collection.")]
 		[PersistenceMode(PersistenceMode.InnerDefaultProperty)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -646,6 +646,86 @@ namespace Telerik.WebControls
 				return _index;
 			}
 		}
+
+		/// <summary>
+		/// Shadow of the series shapes: distance in pixels (0: no shadow), colour, blur and
+		/// position.
+		/// </summary>
+		[Category("Shadow"), DefaultValue(0), Description("Specifies the distance between the series shapes and their shadow.")]
+		public int ShadowDistance
+		{
+			get { return _shadowDistance; }
+			set { _shadowDistance = value; }
+		}
+
+		[Category("Shadow"), Description("Specifies the shadow color.")]
+		public Color ShadowColor
+		{
+			get { return _shadowColor; }
+			set { _shadowColor = value; }
+		}
+
+		[Category("Shadow"), DefaultValue(0f), Description("Specifies the shadow blur.")]
+		public float ShadowBlur
+		{
+			get { return _shadowBlur; }
+			set { _shadowBlur = value; }
+		}
+
+		[Category("Shadow"), DefaultValue(typeof(Shadow.ShadowPositions), "BottomRight"), Description("Specifies the shadow position.")]
+		public Shadow.ShadowPositions ShadowPosition
+		{
+			get { return _shadowPosition; }
+			set { _shadowPosition = value; }
+		}
+
+		/// <summary>
+		/// Data columns the items take their values and labels from when the chart is data bound.
+		/// </summary>
+		[Category("Data"), DefaultValue(""), Editor(typeof(NumericDataColumnEditor), typeof(UITypeEditor))]
+		public string DataYColumn
+		{
+			get { return _dataYColumn; }
+			set { _dataYColumn = value; }
+		}
+
+		[Category("Data"), DefaultValue(""), Editor(typeof(NumericDataColumnEditor), typeof(UITypeEditor))]
+		public string DataXColumn
+		{
+			get { return _dataXColumn; }
+			set { _dataXColumn = value; }
+		}
+
+		[Category("Data"), DefaultValue(""), Editor(typeof(NumericDataColumnEditor), typeof(UITypeEditor))]
+		public string DataYColumn2
+		{
+			get { return _dataYColumn2; }
+			set { _dataYColumn2 = value; }
+		}
+
+		[Category("Data"), DefaultValue(""), Editor(typeof(NumericDataColumnEditor), typeof(UITypeEditor))]
+		public string DataXColumn2
+		{
+			get { return _dataXColumn2; }
+			set { _dataXColumn2 = value; }
+		}
+
+		[Category("Data"), DefaultValue(""), Editor(typeof(DataColumnEditor), typeof(UITypeEditor))]
+		public string DataLabelsColumn
+		{
+			get { return _dataLabelsColumn; }
+			set { _dataLabelsColumn = value; }
+		}
+
+		private int _shadowDistance;
+		private Color _shadowColor = Color.FromArgb(180, Color.Black);
+		private float _shadowBlur;
+		private Shadow.ShadowPositions _shadowPosition = Shadow.ShadowPositions.BottomRight;
+		private string _dataYColumn = string.Empty;
+		private string _dataXColumn = string.Empty;
+		private string _dataYColumn2 = string.Empty;
+		private string _dataXColumn2 = string.Empty;
+		private string _dataLabelsColumn = string.Empty;
 		#endregion
 		#region Private Methods
 		/// <summary>
@@ -724,6 +804,22 @@ namespace Telerik.WebControls
 			if (!this._defaultLabelValue.Equals(defaultLabelValue))
 			{
 				rootElement.SetAttribute("defaultlabel", this._defaultLabelValue);
+			}
+			if (this._shadowDistance != 0)
+			{
+				rootElement.SetAttribute("shadowdistance", this._shadowDistance.ToString());
+				rootElement.SetAttribute("shadowcolor", colorConverter.ConvertToString(this._shadowColor));
+				rootElement.SetAttribute("shadowblur", this._shadowBlur.ToString());
+				Telerik.RadChartUtils.Tools.SetAttribute(rootElement, "shadowposition", this._shadowPosition, typeof(Shadow.ShadowPositions));
+			}
+			string[] dataColumns = { _dataYColumn, _dataXColumn, _dataYColumn2, _dataXColumn2, _dataLabelsColumn };
+			string[] dataColumnNames = { "datay", "datax", "datay2", "datax2", "datalabels" };
+			for (int i = 0; i < dataColumns.Length; i++)
+			{
+				if (!string.IsNullOrEmpty(dataColumns[i]))
+				{
+					rootElement.SetAttribute(dataColumnNames[i] + "column", dataColumns[i]);
+				}
 			}
 
 			if (this._bubbleSize != defaultBubbleSize)
@@ -808,6 +904,19 @@ namespace Telerik.WebControls
 			Tools.ParseAttribute(ref this._centerXOffset, xmlNode, "piexoffset");
 			Tools.ParseAttribute(ref this._centerYOffset, xmlNode, "pieyoffset");
 			Tools.ParseAttribute(ref this._defaultLabelValue, xmlNode, "defaultlabel");
+			Tools.ParseAttribute(ref this._shadowDistance, xmlNode, "shadowdistance");
+			Tools.ParseAttribute(ref this._shadowColor, xmlNode, "shadowcolor");
+			Tools.ParseAttribute(ref this._shadowBlur, xmlNode, "shadowblur");
+			attrValue = Tools.ParseAttribute(xmlNode, "shadowposition", typeof(Shadow.ShadowPositions));
+			if (attrValue != null)
+			{
+				this._shadowPosition = (Shadow.ShadowPositions) attrValue;
+			}
+			Tools.ParseAttribute(ref this._dataYColumn, xmlNode, "dataycolumn");
+			Tools.ParseAttribute(ref this._dataXColumn, xmlNode, "dataxcolumn");
+			Tools.ParseAttribute(ref this._dataYColumn2, xmlNode, "datay2column");
+			Tools.ParseAttribute(ref this._dataXColumn2, xmlNode, "datax2column");
+			Tools.ParseAttribute(ref this._dataLabelsColumn, xmlNode, "datalabelscolumn");
 			Tools.ParseAttribute(ref this._bubbleSize, xmlNode, "bubblesize");
 			this.ImageMap.LoadFromXml(Tools.GetChildNode(xmlNode, "imagemap"));
 			// Type is read here, after the image map, but only assigns the field. It does not go

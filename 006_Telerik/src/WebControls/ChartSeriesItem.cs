@@ -473,7 +473,7 @@ namespace Telerik.WebControls
 			if (Appearance.GradientFocus != 1f) return true;
 			if (Appearance.GradientFillStyle != GradientFillStyle.Vertical) return true;
 			if (Appearance.HatchStyle != System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal) return true;
-			if (Appearance.ImageAlign != ImageAlignment.TopLeft) return true;
+			if (Appearance.ImageAlign != ImageAlign.TopLeft) return true;
 			if (Appearance.ImageUrl != string.Empty) return true;
 
 			return false;

@@ -74,7 +74,82 @@ namespace Telerik.WebControls
         public ChartAxisLayoutStyle LayoutStyle
         {
             get { return _layoutStyle; }
-            set { _layoutStyle = value; }
+            set { _layoutStyle = DrawnLayoutStyle(value); }
+        }
+
+        /// <summary>
+        /// The axis lays its items out as Normal, Inside or Between; the other names place them
+        /// as the nearest of these: ticks on the values (NormalReverse, HourTicks) as Normal,
+        /// labels between the ticks as Between.
+        /// </summary>
+        static ChartAxisLayoutStyle DrawnLayoutStyle(ChartAxisLayoutStyle style)
+        {
+            switch (style)
+            {
+                case ChartAxisLayoutStyle.Normal:
+                case ChartAxisLayoutStyle.Inside:
+                case ChartAxisLayoutStyle.Between:
+                    return style;
+                case ChartAxisLayoutStyle.NormalReverse:
+                case ChartAxisLayoutStyle.HourTicks:
+                    return ChartAxisLayoutStyle.Normal;
+                default:
+                    return ChartAxisLayoutStyle.Between;
+            }
+        }
+
+        /// <summary>
+        /// Name of the data column whose values become the axis item labels when the chart is
+        /// data bound.
+        /// </summary>
+        [Browsable(true),
+        NotifyParentProperty(true),
+        DefaultValue(""),
+        Description("The data column whose values label the axis items."),
+        Editor(typeof(DataColumnEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        public string DataLabelsColumn
+        {
+            get { return _dataLabelsColumn; }
+            set { _dataLabelsColumn = value; }
+        }
+        string _dataLabelsColumn = string.Empty;
+
+        /// <summary>
+        /// Drops the labels that data binding put on the axis (those come from DataLabelsColumn),
+        /// so that the next Init builds the items again.
+        /// </summary>
+        internal void ClearDataBoundState(bool clearItems)
+        {
+            if (clearItems && _dataLabelsColumn != null && _dataLabelsColumn.Length > 0 && _dataLabelsColumn != "(None)")
+            {
+                m_items.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Places the axis for the series orientation, as ChartYAxis.Set does for the value axis:
+        /// with vertical series along the bottom of the plot, its line at the Y axis zero; with
+        /// horizontal series along the left edge, its line at the Y axis zero X.
+        /// </summary>
+        internal void Set(ChartSeriesCollection chartSeries, ChartYAxis yAxis)
+        {
+            switch (chart.SeriesOrientation)
+            {
+                case ChartSeriesOrientation.Vertical:
+                    axisPoint1 = new Point(this.plotRect.Left, this.plotRect.Bottom);
+                    axisPoint2 = new Point(this.plotRect.Right, this.plotRect.Bottom);
+                    zeroPoint1 = new Point(this.plotRect.Left, yAxis.GetZeroY());
+                    zeroPoint2 = new Point(this.plotRect.Right, yAxis.GetZeroY());
+                    AxisMode = Telerik.WebControls.AxisMode.Horizontal;
+                    break;
+                case ChartSeriesOrientation.Horizontal:
+                    axisPoint1 = new Point(this.plotRect.Left, this.plotRect.Bottom);
+                    axisPoint2 = new Point(this.plotRect.Left, this.plotRect.Top);
+                    zeroPoint1 = new Point(yAxis.GetZeroX(), this.plotRect.Bottom);
+                    zeroPoint2 = new Point(yAxis.GetZeroX(), this.plotRect.Top);
+                    AxisMode = Telerik.WebControls.AxisMode.Vertical;
+                    break;
+            }
         }
 
         internal override float GetPixelStep()

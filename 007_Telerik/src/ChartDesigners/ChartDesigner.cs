@@ -12,7 +12,7 @@ using System.ComponentModel.Design;
 using System.IO;
 using Telerik.WebControls;
 using Telerik.WebControls.Design.Wizard;
-using Telerik.ChartEditors;
+using System.Web.UI.Design.WebControls;
 using Telerik.WebControls.ChartUtilities;
 using Telerik.WebControls.ChartUtilities.Design;
 using Telerik.WebControls.ChartUtilities.Design.Designers;

@@ -1,4 +1,4 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Specifies the style of the lines, used in different parts of the ChartControl

@@ -1,4 +1,4 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	using System;
 	using System.Collections;

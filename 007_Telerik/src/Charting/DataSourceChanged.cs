@@ -1,6 +1,6 @@
 using System;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Delegate for the DataSourceChanged event.

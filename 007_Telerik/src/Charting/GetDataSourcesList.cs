@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Gets a list of data views used for the current chart control.

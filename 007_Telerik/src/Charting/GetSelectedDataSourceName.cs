@@ -1,4 +1,4 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Sets the name of the data view to be used for the designer.

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Text;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Builds the areas of the chart's image map.

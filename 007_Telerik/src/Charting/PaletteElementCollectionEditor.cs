@@ -6,7 +6,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Design;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Custom CollectionEditor for ChartSeriesPalette.Elements.

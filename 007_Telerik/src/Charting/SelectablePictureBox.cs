@@ -7,14 +7,14 @@ using System.Drawing.Printing;
 
 using System.Collections.Generic;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {    
     /// <summary> SelectablePictureBoxCollection </summary>
 	public class SelectablePictureBoxCollection
 	{
 		public   delegate void SelectedIndexChangedDelegate(SelectablePictureBox sender);  
 		private int _selectedIndex = 0;
-		internal Chart ApplyToChart;
+		internal RadChart ApplyToChart;
 
 		public event SelectedIndexChangedDelegate SelectedIndexChanged = null;
 
@@ -131,10 +131,6 @@ namespace Telerik.Charting
 		/// </summary>
 		bool _selected;
 		/// <summary>
-		/// _designer - Holds the chart designer.
-		/// </summary>
-		private IChartDesigner _designer;
-		/// <summary>
 		/// ChartType - Holds the type that the box is relate to.
 		/// </summary>
 		public ChartSeriesType ChartType;	
@@ -156,16 +152,15 @@ namespace Telerik.Charting
 		}
 
 		/// <summary>SelectablePictureBox consructor </summary>
-		public SelectablePictureBox(ChartSeriesType chartType, IChartDesigner designer)
+		public SelectablePictureBox(ChartSeriesType chartType)
 		{
-			_designer = designer;
 			// Goes through the property so the initial white background is painted.
 			Selected = false; 
 			this.ChartType = chartType;
 		}
 		/// <summary> SelectablePictureBox consructor </summary>        
-		public SelectablePictureBox(ChartSeriesType chartType, SelectablePictureBoxCollection parent, IChartDesigner designer) :
-			this(chartType, designer)
+		public SelectablePictureBox(ChartSeriesType chartType, SelectablePictureBoxCollection parent) :
+			this(chartType)
 		{
 			_parent = parent;
 		}
@@ -211,7 +206,7 @@ namespace Telerik.Charting
 					_parent.ApplyToChart.DataManager.UseAutoBind = true;
 					_parent.ApplyToChart.DataManager.IsDataBindCalled = false;
 					_parent.ApplyToChart.DataManager.DataBind();
-					_parent.ApplyToChart.UpdateDesign();
+					_parent.ApplyToChart.UpdateDesignTime();
 				}
 				catch (Exception ex)
 				{
@@ -228,40 +223,4 @@ namespace Telerik.Charting
 	}
 	#endregion
 	
-	#region ChartDimension structures
-
-	internal sealed class ChartDefaultValues
-	{
-		public ChartDefaultValues():base()
-		{
-            
-		}
-        public static readonly Color[] defaultForeColors = new Color[] {
-            Color.FromArgb(150, 150, 150), 
-            Color.FromArgb(215, 215, 215), 
-            Color.FromArgb(230, 230, 230), 
-                Color.FromArgb(241,241,241)
-        };
-
-        public static readonly Color[] defaultSecondColors = new Color[] {
-            Color.FromArgb(194, 194, 194),
-            Color.FromArgb(241, 241, 241),
-            Color.FromArgb(249, 249, 249),
-            Color.FromArgb(255, 255, 255)           
-        };
-
-        /// <summary>
-        /// The index wraps around the palette. With four colours, index 5 gives entry 1.
-        /// </summary>
-        public static Color GetDefaultMainColor(int index)
-        {
-            return defaultForeColors[index % defaultForeColors.Length];
-        }
-
-        public static Color GetDefaultSecondColor(int index)
-        {
-            return defaultSecondColors[index % defaultSecondColors.Length];
-        }
-	}
-	#endregion
 }

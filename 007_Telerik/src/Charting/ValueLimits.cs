@@ -1,4 +1,4 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Chart minimal and maximal values.

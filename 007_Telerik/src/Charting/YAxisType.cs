@@ -1,4 +1,4 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls
 {
 	/// <summary>
 	/// Sets whether to use the primary or the secondary YAxis axis.

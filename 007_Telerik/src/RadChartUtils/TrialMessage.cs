@@ -4,7 +4,6 @@ namespace Telerik.RadChartUtils
 	using System.Collections;
 	using System.Drawing;
 
-    using Telerik.Charting;
 
 	internal class TextPart
 	{
@@ -116,7 +115,7 @@ namespace Telerik.RadChartUtils
             {
                 foreach (TextPart part in line)
                 {
-                    Rectangle partRect = Telerik.Charting.Tools.GetStringRect(graphics, startPoint, part.Font, part.Text);
+                    Rectangle partRect = Tools.GetStringRect(graphics, startPoint, part.Font, part.Text);
                     
                     // Single-character parts are narrowed by 3 pixels, which pulls the next part
                     // closer.

@@ -40,6 +40,44 @@ namespace Telerik.RadControlUtils
 	}
 
 	/// <summary>
+	/// Check list of the values of a flag enum; the checked items make up EnumValue.
+	/// </summary>
+	public class FlagCheckedListBox : CheckedListBox
+	{
+		private Type enumType;
+
+		public FlagCheckedListBox()
+		{
+			CheckOnClick = true;
+		}
+
+		public Enum EnumValue
+		{
+			get
+			{
+				int value = 0;
+				foreach (FlagCheckedListBoxItem item in CheckedItems)
+				{
+					value |= item.Value;
+				}
+				return (Enum)Enum.ToObject(enumType, value);
+			}
+			set
+			{
+				enumType = value.GetType();
+				int current = Convert.ToInt32(value);
+				Items.Clear();
+				foreach (object v in Enum.GetValues(enumType))
+				{
+					FlagCheckedListBoxItem item = new FlagCheckedListBoxItem(Convert.ToInt32(v), v.ToString());
+					// A zero value is checked only when nothing else is set.
+					Items.Add(item, item.Value == 0 ? current == 0 : (current & item.Value) == item.Value);
+				}
+			}
+		}
+	}
+
+	/// <summary>
 	/// Drop-down editor for flag enum values.
 	/// </summary>
 	public class FlagEnumUIEditor : UITypeEditor

@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Collections;
-using Telerik.ChartDesigners;
 using System.ComponentModel;
 using Telerik.WebControls;
 
@@ -53,7 +52,7 @@ namespace Telerik.WebControls
         private ChartSeriesCollection _designTimeSeriesCollection;
         private ChartSeriesCollection _originalSeriesCollecton;
         internal RadChart parent;
-        internal ChartDesigner designer;
+        internal System.ComponentModel.Design.IDesigner designer;
         private ChartSeriesType _defaultType;
         internal ChartSeriesPalette _palette;
 
@@ -1992,6 +1991,7 @@ namespace Telerik.WebControls
                         break;
 
                     case ChartSeriesType.Area:
+                    case ChartSeriesType.SplineArea:
                         DrawAreaSeries(s, plotRectangle);
                         break;
 
@@ -2898,6 +2898,7 @@ namespace Telerik.WebControls
                         break;
 
                     case ChartSeriesType.Area:
+                    case ChartSeriesType.SplineArea:
                         DrawHAreaSeries(s);
                         break;
 

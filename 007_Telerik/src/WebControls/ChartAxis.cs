@@ -1138,6 +1138,7 @@ namespace Telerik.WebControls
 						return date1.ToLongDateString();
 					}
 				case ChartValueFormat.ShortTime:
+				case ChartValueFormat.Time:
 					if (m_customFormat != string.Empty)
 					{
 						DateTime date = DateTime.FromOADate(val);

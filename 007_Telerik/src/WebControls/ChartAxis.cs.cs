@@ -11,7 +11,14 @@ namespace Telerik.WebControls
 	{
 		Normal,			
 		Inside,			
-		Between			
+		Between,			
+		NormalReverse,
+		BottomLabelsAuto,
+		HourTicks,
+		Stagger,
+		Zigzag,
+		TickBetween,
+		Rotate90
 	}
 	
 	public enum ChartAxisVisibleValues
@@ -40,7 +47,11 @@ namespace Telerik.WebControls
 	{		
 		Rectangle,		
 		Circle,			
-		Triangle		
+		Triangle,		
+		Square,
+		Star,
+		Line,
+		Arrow
 	}
 		
 	/// <summary>
@@ -64,7 +75,9 @@ namespace Telerik.WebControls
 	public enum ChartYAxisStyle
 	{		
 		Normal,			
-		Extended		
+		Extended,		
+		FieldStyleSimpleRows,
+		HorizontalIncrease
 	}
 	
 	internal enum AxisMode

@@ -305,7 +305,7 @@ namespace Telerik.WebControls
         /// <returns>true - the background must be drawn, otherwise - false.</returns>
         internal bool IsBackgroundNotEmpty()
         {
-            if (m_background.FillStyle != RadChart.FillStyle.NoFill)
+            if (m_background.FillStyle != FillStyle.None)
             {
                 if (!(m_background.MainColor.A <= 10 && m_background.SecondColor.A <= 10))
                     return true;                

@@ -10,17 +10,17 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Gets the ChartSeries for which the ClickEvent event has occurred.
 		/// </summary>
-		public Telerik.Charting.ChartSeries Series;
+		public ChartSeries Series;
 		
 		/// <summary>
 		/// Gets the TelerikSeriesItem for which the ClickEvent event has occurred.
 		/// </summary>
-		public Telerik.Charting.ChartSeriesItem SeriesItem;		
+		public ChartSeriesItem SeriesItem;		
 
 		/// <summary>
 		/// Gets the TelerikLegendItem for which the ClickEvent event has occurred.
 		/// </summary>
-		public Telerik.Charting.ChartLegendItem LegendItem;
+		public ChartLegendItem LegendItem;
 		
 		/// <summary>
 		/// Indicates if the ClickEvent event has been fired by a LegendItem
@@ -30,7 +30,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Initializes a new instance of the ClickEventArgs class.
 		/// </summary>
-		public ChartClickEventArgs(Telerik.Charting.ChartSeries series, Telerik.Charting.ChartSeriesItem seriesItem, Telerik.Charting.ChartLegendItem legendItem, bool isLegendItem)
+		public ChartClickEventArgs(ChartSeries series, ChartSeriesItem seriesItem, ChartLegendItem legendItem, bool isLegendItem)
 		{
 			// All values are stored as passed. IsLegendItem comes from the caller and is not
 			// derived from whether legendItem is null.

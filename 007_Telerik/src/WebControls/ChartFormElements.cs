@@ -299,10 +299,16 @@ namespace Telerik.WebControls
 				switch (_gradientFill.GradientFillStyle)
 				{
 					case GradientFillStyle.Horizontal :
+					case GradientFillStyle.LeftToRightGradient :
 						br = new LinearGradientBrush(rect, _colors.MainColor, _colors.SecondColor, LinearGradientMode.Horizontal);
 						return br;
 					case GradientFillStyle.Vertical :
+					case GradientFillStyle.TopToBottomGradient :
+					case GradientFillStyle.PinnedToClosestEdge :
 						br = new LinearGradientBrush(rect, _colors.MainColor, _colors.SecondColor, LinearGradientMode.Vertical);
+						return br;
+					case GradientFillStyle.PinnedToFarEdge :
+						br = new LinearGradientBrush(rect, _colors.SecondColor, _colors.MainColor, LinearGradientMode.Vertical);
 						return br;
 					case GradientFillStyle.ForwardDiagonal :
 						br = new LinearGradientBrush(rect, _colors.MainColor, _colors.SecondColor, LinearGradientMode.ForwardDiagonal);
@@ -337,6 +343,7 @@ namespace Telerik.WebControls
 			switch (_fillStyle)
 			{
 				case FillStyle.Solid :
+				case FillStyle.MainColor :
 					br = new SolidBrush(_colors.MainColor);
 					return br;
 				case FillStyle.Hatch :
@@ -345,6 +352,7 @@ namespace Telerik.WebControls
 					HatchBrush hbr = new HatchBrush(_hatchFill.HatchStyle, _colors.MainColor, _colors.SecondColor);
 					return hbr;
 				case FillStyle.Gradient :
+				case FillStyle.Linear :
 					br = GetGradientBrush(rect);
 					if (br is LinearGradientBrush)
 					{
@@ -398,6 +406,9 @@ namespace Telerik.WebControls
 							break;
 					}
 					return tbr;
+				case FillStyle.None :
+					// Nothing shows through a transparent brush.
+					return new SolidBrush(Color.Transparent);
 			}
 			
 			// Reached only for fill styles not listed above.

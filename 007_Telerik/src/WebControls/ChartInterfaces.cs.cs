@@ -66,7 +66,11 @@ namespace Telerik.WebControls
 		Vertical,			
 		ForwardDiagonal,	
 		BackwardDiagonal,	
-		Center				
+		Center,				
+		LeftToRightGradient,
+		PinnedToClosestEdge,
+		PinnedToFarEdge,
+		TopToBottomGradient
 	}	
 	public interface IGradientFill 
 	{

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms.Design.Behavior;
 using System.Windows.Forms.ComponentModel;
-using Telerik.Charting;
+using Telerik.WebControls.ChartUtilities.Design.Designers;
 
 namespace Telerik.WebControls
 {
@@ -50,7 +50,7 @@ namespace Telerik.WebControls
 				}
 				catch
 				{
-					palettes = new Telerik.Charting.ChartSeriesPaletteCollection(((RadChartDesignersActionList)context.Instance).baseControl.Chart);
+					palettes = new ChartSeriesPaletteCollection(((RadChartDesignersActionList)context.Instance).baseControl.Chart);
 				}
 				for (int i = 0; i < palettes.CPalettes.Count; i++)
 				{

@@ -36,7 +36,8 @@ namespace Telerik.WebControls
 		ShortDate,		
 		ShortTime,		
 		LongDate,		
-		LongTime		
+		LongTime,		
+		Time
 	}
 	#endregion
 	#region CardinalPoints
@@ -93,7 +94,8 @@ namespace Telerik.WebControls
 		Bezier,				
 		Spline,				
 		Bubble,				
-		Point				
+		Point,				
+		SplineArea
 	}
 	/// <summary>
 	/// Nothing is member zero, so by default a series adds no legend entry.

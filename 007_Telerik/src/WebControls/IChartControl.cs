@@ -52,7 +52,10 @@ namespace Telerik.WebControls
 		Solid,					
 		Gradient,			
 		Hatch,				
-		Image				
+		Image,				
+		Linear,
+		MainColor,
+		None
 	}	
 	
 	public enum ContentHorizontalAlign

@@ -6,7 +6,7 @@ using System.Windows.Forms.Design.Behavior;
 using System.Windows.Forms.ComponentModel;
 using System.Collections;
 using System.Data;
-using Telerik.Charting;
+using Telerik.WebControls.Data;
 
 namespace Telerik.WebControls
 {

@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.Windows.Forms.Design.Behavior;
 using System.Windows.Forms.ComponentModel;
 using System.Data.Design;
-using Telerik.Charting;
 
 
 namespace Telerik.WebControls

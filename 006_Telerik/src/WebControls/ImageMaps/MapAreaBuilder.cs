@@ -217,6 +217,27 @@ namespace Telerik.WebControls.ImageMaps
             }
         }
 
+		// Areas of series items, which belong to no legend item (legend index -1)
+		public void AddRectArea(Rectangle rect, ImageMap imageMap, int seriesIndex, int itemIndex)
+		{
+			AddRectArea(rect, imageMap, seriesIndex, itemIndex, -1);
+		}
+
+		public void AddPolyArea(Point[] points, ImageMap imageMap, int seriesIndex, int itemIndex)
+		{
+			AddPolyArea(points, imageMap, seriesIndex, itemIndex, -1);
+		}
+
+		public void AddCircArea(Point center, int radius, ImageMap imageMap, int seriesIndex, int itemIndex)
+		{
+			AddCircArea(center, radius, imageMap, seriesIndex, itemIndex, -1);
+		}
+
+		public void AddPieArea(Point center, int radius1, int radius2, double startAngle, double sweepAngle, ImageMap imageMap, int seriesIndex, int itemIndex)
+		{
+			AddPieArea(center, radius1, radius2, startAngle, sweepAngle, imageMap, seriesIndex, itemIndex, -1);
+		}
+
 		public string GetImageMap()
 		{
 			return sbAreaMap.ToString();

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Xml;
 using System.Web.UI;
 using Telerik.RadChartUtils;
-using Telerik.WebControls.ChartUtilities;
 
 namespace Telerik.WebControls.ChartStyles
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telerik.WebControls;
 using System.Xml.Schema;
 using System.Web.UI;
-using EnvDTE;
 using System.Reflection.Emit;
 
 namespace Telerik.WebControls.Design.Wizard

@@ -10,7 +10,6 @@ using Telerik.WebControls;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Resources;
-using Telerik.Web;
 using System.CodeDom.Compiler;
 
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
 using Telerik.WebControls;
-using Telerik.Charting;
 
 namespace Telerik.WebControls.Design.Wizard
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Telerik.WebControls.Charting;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
-using EnvDTE;
 using System.Resources;
 
 namespace Telerik.WebControls.Design.Wizard
@@ -43,7 +41,7 @@ namespace Telerik.WebControls.Design.Wizard
 		/// </summary>
 		private void DefineXAxisOptions()
 		{
-			cbxXAxisVisible.Checked = BaseChart.XAxis.Visible;
+			cbXAxisVisible.Checked = BaseChart.XAxis.Visible;
 			cbxXAxisDataLabelsShow.Checked = BaseChart.XAxis.ShowLabels;
 			cbxXAxisMarksShow.Checked = BaseChart.XAxis.ShowMarks;
 			btnXAxisColor.BackColor = BaseChart.XAxis.AxisColor;
@@ -107,7 +105,7 @@ namespace Telerik.WebControls.Design.Wizard
 		}
 		private void cbxXAxisVisible_CheckedChanged(object sender, System.EventArgs e)
 		{
-			SetNewValue(typeof(ChartXAxis), "Visible", BaseChart.XAxis, cbxXAxisVisible.Checked);
+			SetNewValue(typeof(ChartXAxis), "Visible", BaseChart.XAxis, cbXAxisVisible.Checked);
 		}
 		private void cbxXAxisMarksShow_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -256,7 +254,7 @@ namespace Telerik.WebControls.Design.Wizard
 		/// </summary>
 		private void DefineYAxisOptions()
 		{
-			cbxYAxisVisible.Checked = BaseChart.YAxis.Visible;
+			cbYAxisVisible.Checked = BaseChart.YAxis.Visible;
 			cbxYAxisDataLabelsShow.Checked = BaseChart.YAxis.ShowLabels;
 			cbxYAxisMarksShow.Checked = BaseChart.YAxis.ShowMarks;
 			btnYAxisColor.BackColor = BaseChart.YAxis.AxisColor;
@@ -309,7 +307,7 @@ namespace Telerik.WebControls.Design.Wizard
 		}
 		private void cbxYAxisVisible_CheckedChanged(object sender, System.EventArgs e)
 		{
-			SetNewValue(typeof(ChartYAxis), "Visible", BaseChart.YAxis, cbxYAxisVisible.Checked);
+			SetNewValue(typeof(ChartYAxis), "Visible", BaseChart.YAxis, cbYAxisVisible.Checked);
 		}
 		private void cbxYAxisMarksShow_CheckedChanged(object sender, System.EventArgs e)
 		{

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WebControls.Design.Styles;
-using Telerik.WebControls.RenderComponent;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.Design.WebControls;
@@ -27,7 +26,7 @@ namespace Telerik.WebControls.Design.Wizard
         PropertyDescriptorCollection ChartProperties;
         /// <summary>
         /// Small per-series type previews on the data tab. Selecting one changes the type of the
-        /// series set in ApplyToSerie.
+        /// series set in ApplyToSeries.
         /// </summary>
         SelectablePictureBoxCollection SeriesChartTypes = null;
         /// <summary>
@@ -76,6 +75,9 @@ namespace Telerik.WebControls.Design.Wizard
             drawPreview();
             SeriesChange = true;
             SetValues();
+            // Handlers are joined once, after the controls are filled, so filling them does not
+            // write back to the chart.
+            JoinEvents();
             
         }
         /// <summary>
@@ -117,7 +119,7 @@ namespace Telerik.WebControls.Design.Wizard
             int i = 0,j;
             int t, l,temp;
             i = 0;
-            pSerieChartType.Controls.Clear();
+            pSeriesChartType.Controls.Clear();
             foreach (SelectablePictureBox pb in SeriesChartTypes.Items)
             {
                 pb.Top = 3;
@@ -126,7 +128,7 @@ namespace Telerik.WebControls.Design.Wizard
                 // then replaced by a 3 pixel margin.
                 t = (pb.Width + 3) * i++;
                 pb.Left = t==0?3:t;
-                pSerieChartType.Controls.Add(pb);
+                pSeriesChartType.Controls.Add(pb);
             }
             i = 0;
             j = 0;
@@ -488,7 +490,9 @@ namespace Telerik.WebControls.Design.Wizard
             BaseChart.LoadXml(tempChart.GetXml());            
             BaseChart.ShadowDistance = _initialShadowDistance;
             // Controls are refilled from the restored chart, and the previews are redrawn, because
-            // the palettes and default type may have changed back.
+            // the palettes and default type may have changed back. SeriesChange lets the series
+            // page refill too, as on opening.
+            SeriesChange = true;
             SetValues();
             drawPreview();
             BaseChart.Designer.UpdateDesignTimeHtml();
@@ -908,7 +912,7 @@ namespace Telerik.WebControls.Design.Wizard
                     gbSeriesData.Enabled = false;                    
                 }
                 tbSerieName.Text = BaseChart.Series[lbSeries.SelectedIndex].Name;
-                SeriesChartTypes.ApplyToSerie = BaseChart.Series[lbSeries.SelectedIndex];
+                SeriesChartTypes.ApplyToSeries = BaseChart.Series[lbSeries.SelectedIndex];
                 SeriesChartTypes.SelectedChartType = BaseChart.Series[lbSeries.SelectedIndex].Type;
                 DataBoundSeriesOption(BaseChart.Series[lbSeries.SelectedIndex].Type);
             }

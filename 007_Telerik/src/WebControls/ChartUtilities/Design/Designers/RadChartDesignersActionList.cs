@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms.Design;
-using EnvDTE;
 using Telerik.WebControls.ChartUtilities;
 
 namespace Telerik.WebControls.ChartUtilities.Design.Designers
@@ -222,7 +221,7 @@ namespace Telerik.WebControls.ChartUtilities.Design.Designers
         /// The Editor attribute gives the Palette field the palette picker inside the smart tag
         /// panel.
         /// </summary>
-        [Editor(typeof(Telerik.ChartEditors.ChartPaletteEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(Telerik.WebControls.ChartPaletteEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public string Palette
         {
             get

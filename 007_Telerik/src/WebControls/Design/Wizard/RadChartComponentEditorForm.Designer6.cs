@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Web.UI;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
-    internal partial class Wizard : System.Windows.Forms.UserControl
+    public partial class RadChartComponentEditorForm : System.Windows.Forms.Form
     {
 		/// <summary>
 		/// Sets control layout only; OK and Cancel set the host form's DialogResult.
@@ -730,6 +730,8 @@ namespace Telerik.Charting
 			this.tab5Settings.Controls.Add(this.label169);
 			this.tab5Settings.Controls.Add(this.groupBox1);
 			this.tab5Settings.Controls.Add(this.bgLayout);
+			this.tab5Settings.Controls.Add(this.tbAlternateText);
+			this.tab5Settings.Controls.Add(this.label231);
 			this.tab5Settings.Location = new System.Drawing.Point(4, 22);
 			this.tab5Settings.Name = "tab5Settings";
 			this.tab5Settings.Size = new System.Drawing.Size(598, 312);
@@ -896,6 +898,8 @@ namespace Telerik.Charting
 			this.groupBox1.Controls.Add(this.label6);
 			this.groupBox1.Controls.Add(this.cbTextQuality);
 			this.groupBox1.Controls.Add(this.label7);
+			this.groupBox1.Controls.Add(this.cbImageFormat);
+			this.groupBox1.Controls.Add(this.label232);
 			this.groupBox1.Location = new System.Drawing.Point(18, 149);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(308, 118);
@@ -940,6 +944,42 @@ namespace Telerik.Charting
 			this.label7.Size = new System.Drawing.Size(77, 13);
 			this.label7.TabIndex = 8;
 			this.label7.Text = "Text quality:";
+			// 
+			// cbImageFormat
+			// 
+			this.cbImageFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cbImageFormat.FormattingEnabled = true;
+			this.cbImageFormat.Location = new System.Drawing.Point(136, 92);
+			this.cbImageFormat.Name = "cbImageFormat";
+			this.cbImageFormat.Size = new System.Drawing.Size(121, 21);
+			this.cbImageFormat.TabIndex = 12;
+			// 
+			// label232
+			// 
+			this.label232.AutoSize = true;
+			this.label232.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.label232.Location = new System.Drawing.Point(44, 96);
+			this.label232.Name = "label232";
+			this.label232.Size = new System.Drawing.Size(86, 13);
+			this.label232.TabIndex = 9;
+			this.label232.Text = "Image format:";
+			// 
+			// tbAlternateText
+			// 
+			this.tbAlternateText.Location = new System.Drawing.Point(133, 14);
+			this.tbAlternateText.Name = "tbAlternateText";
+			this.tbAlternateText.Size = new System.Drawing.Size(193, 20);
+			this.tbAlternateText.TabIndex = 40;
+			// 
+			// label231
+			// 
+			this.label231.AutoSize = true;
+			this.label231.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.label231.Location = new System.Drawing.Point(17, 17);
+			this.label231.Name = "label231";
+			this.label231.Size = new System.Drawing.Size(110, 13);
+			this.label231.TabIndex = 39;
+			this.label231.Text = "Alternate text:";
 			// 
 			// bgLayout
 			// 

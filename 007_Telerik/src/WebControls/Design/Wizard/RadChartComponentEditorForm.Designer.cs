@@ -1,6 +1,6 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
-    internal partial class Wizard : System.Windows.Forms.UserControl
+    public partial class RadChartComponentEditorForm : System.Windows.Forms.Form
     {
         #region Designer generated code
 
@@ -440,7 +440,7 @@ namespace Telerik.Charting
             this.cbxXAxisMarksShow = new System.Windows.Forms.CheckBox();
             this.label119 = new System.Windows.Forms.Label();
             this.gbXAxis1 = new System.Windows.Forms.GroupBox();
-            this.cbXAxisVisible = new System.Windows.Forms.ComboBox();
+            this.cbXAxisVisible = new System.Windows.Forms.CheckBox();
             this.label229 = new System.Windows.Forms.Label();
             this.cbXAxisPenStyle = new System.Windows.Forms.ComboBox();
             this.label110 = new System.Windows.Forms.Label();
@@ -485,7 +485,7 @@ namespace Telerik.Charting
             this.cbxYAxisMarksShow = new System.Windows.Forms.CheckBox();
             this.label140 = new System.Windows.Forms.Label();
             this.gbYAxisCommon = new System.Windows.Forms.GroupBox();
-            this.cbYAxisVisible = new System.Windows.Forms.ComboBox();
+            this.cbYAxisVisible = new System.Windows.Forms.CheckBox();
             this.label227 = new System.Windows.Forms.Label();
             this.cbYAxisPenStyle = new System.Windows.Forms.ComboBox();
             this.label147 = new System.Windows.Forms.Label();
@@ -685,6 +685,10 @@ namespace Telerik.Charting
             this.textBox12 = new System.Windows.Forms.TextBox();
             this.label54 = new System.Windows.Forms.Label();
             this.FontDialog = new System.Windows.Forms.FontDialog();
+            this.tbAlternateText = new System.Windows.Forms.TextBox();
+            this.label231 = new System.Windows.Forms.Label();
+            this.cbImageFormat = new System.Windows.Forms.ComboBox();
+            this.label232 = new System.Windows.Forms.Label();
             this.comboBox11 = new System.Windows.Forms.ComboBox();
             this.comboBox12 = new System.Windows.Forms.ComboBox();
             this.comboBox13 = new System.Windows.Forms.ComboBox();

@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
-	internal partial class Wizard : System.Windows.Forms.UserControl
+	public partial class RadChartComponentEditorForm : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Every control used here must already be constructed, or this throws.
@@ -468,8 +468,6 @@ namespace Telerik.Charting
             // 
             // cbXAxisVisible
             // 
-            this.cbXAxisVisible.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbXAxisVisible.FormattingEnabled = true;
             this.cbXAxisVisible.Location = new System.Drawing.Point(53, 10);
             this.cbXAxisVisible.Name = "cbXAxisVisible";
             this.cbXAxisVisible.Size = new System.Drawing.Size(72, 21);
@@ -934,8 +932,6 @@ namespace Telerik.Charting
             // 
             // cbYAxisVisible
             // 
-            this.cbYAxisVisible.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbYAxisVisible.FormattingEnabled = true;
             this.cbYAxisVisible.Location = new System.Drawing.Point(53, 10);
             this.cbYAxisVisible.Name = "cbYAxisVisible";
             this.cbYAxisVisible.Size = new System.Drawing.Size(72, 21);

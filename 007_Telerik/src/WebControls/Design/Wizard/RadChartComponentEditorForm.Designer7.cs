@@ -2,9 +2,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
-	partial class Wizard : System.Windows.Forms.UserControl
+	public partial class RadChartComponentEditorForm : System.Windows.Forms.Form
 	{
 		#region Windows Form Designer generated code
 
@@ -578,8 +578,9 @@ namespace Telerik.Charting
 			this.Controls.Add(this.btnNext);
 			this.Controls.Add(this.btnPrevious);
 			this.Controls.Add(this.tabsSetting);
-			this.Name = "Wizard";
-			this.Size = new System.Drawing.Size(694, 343);
+			this.Name = "RadChartComponentEditorForm";
+			this.ClientSize = new System.Drawing.Size(694, 343);
+			this.Text = "Chart Wizard";
 			this.gbDataTableBgImage.ResumeLayout(false);
 			this.gbDataTableBgImage.PerformLayout();
 			this.tabsSetting.ResumeLayout(false);

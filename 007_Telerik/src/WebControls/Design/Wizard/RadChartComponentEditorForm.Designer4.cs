@@ -1,9 +1,9 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	internal partial class Wizard : System.Windows.Forms.UserControl
+	public partial class RadChartComponentEditorForm : System.Windows.Forms.Form
 	{
 		private void InitializeComponentPart4()
 		{

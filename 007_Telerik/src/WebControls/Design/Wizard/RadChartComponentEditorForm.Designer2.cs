@@ -1,6 +1,6 @@
-namespace Telerik.Charting
+namespace Telerik.WebControls.Design.Wizard
 {
-    partial class Wizard
+    public partial class RadChartComponentEditorForm
     {
         private void InitializeComponentPart2()
         {

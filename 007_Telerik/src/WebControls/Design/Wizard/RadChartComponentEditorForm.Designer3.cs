@@ -1,5 +1,5 @@
-namespace Telerik.Charting {
-    internal partial class Wizard {
+namespace Telerik.WebControls.Design.Wizard {
+    public partial class RadChartComponentEditorForm {
         void InitializeComponentPart3() {
         	this.btnElementsSeriesMainColor.UseVisualStyleBackColor = true;
         	// 

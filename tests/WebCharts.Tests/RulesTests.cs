@@ -1,0 +1,115 @@
+using System;
+using System.Drawing;
+using System.Web.UI.WebControls;
+using Telerik.WebControls;
+using Xunit;
+
+namespace WebCharts.Tests
+{
+    /// <summary>
+    /// The rules the chart image rests on: value limits and axis ranges, stacked sums, label
+    /// templates and formats, palette colours.
+    /// </summary>
+    public class RulesTests
+    {
+        private static RadChart NewChart()
+        {
+            RadChart chart = new RadChart();
+            chart.Width = Unit.Pixel(400);
+            chart.Height = Unit.Pixel(300);
+            return chart;
+        }
+
+        [Fact]
+        public void ValueLimitsStackTheStackedSeries()
+        {
+            RadChart chart = NewChart();
+            chart.CreateSeries("A", Color.Red, ChartSeriesType.StackedBar).SetValues(60, -5);
+            chart.CreateSeries("B", Color.Blue, ChartSeriesType.StackedBar).SetValues(70, -10);
+            chart.CreateSeries("C", Color.Green, ChartSeriesType.Bar).SetValues(5, 8);
+
+            ValueLimits limits = chart.Series.GetValueLimits();
+
+            Assert.Equal(130, limits.MaxYValue);
+            Assert.Equal(-15, limits.MinYValue);
+            // No item has an X value: the X axis numbers the items instead.
+            Assert.Equal(double.PositiveInfinity, limits.MinXValue);
+        }
+
+        [Fact]
+        public void AutoScaleCoversTheDataFromZeroAndNumbersTheItems()
+        {
+            RadChart chart = NewChart();
+            chart.CreateSeries("A", Color.Red, ChartSeriesType.Bar).SetValues(12, 95, 40);
+
+            chart.GetBitmap().Dispose();
+
+            ChartAxis y = chart.YAxis;
+            Assert.Equal(0, y.MinValue);
+            Assert.InRange(y.MaxValue, 95, 200);
+            ChartAxis x = chart.XAxis;
+            Assert.Equal(3, x.Items.Count);
+        }
+
+        [Fact]
+        public void FixedRangeStaysWhenAutoScaleIsOff()
+        {
+            RadChart chart = NewChart();
+            chart.CreateSeries("A", Color.Red, ChartSeriesType.Bar).SetValues(500, 20);
+            ChartAxis y = chart.YAxis;
+            y.AutoScale = false;
+            y.AddRange(0, 50, 10);
+
+            chart.GetBitmap().Dispose();
+
+            Assert.Equal(6, y.Items.Count);
+            Assert.Equal(50.ToString(), y.Items[5].Label);
+        }
+
+        [Fact]
+        public void LabelTemplatesGiveValueShareAndStackTotal()
+        {
+            RadChart chart = NewChart();
+            ChartSeries a = chart.CreateSeries("A", Color.Red, ChartSeriesType.StackedBar);
+            a.SetValues(60, 20);
+            chart.CreateSeries("B", Color.Blue, ChartSeriesType.StackedBar).SetValues(70, 30);
+            ChartSeriesItem first = a.Items[0];
+
+            Assert.Equal(60.ToString("N2"), a.FormatValues("#Y{N2}", first));
+            Assert.Equal("60, " + 0.75.ToString("P0"), a.FormatValues("#Y, #%", first));
+            Assert.Equal("130", a.FormatValues("#STSUM", first));
+        }
+
+        [Fact]
+        public void AxisLabelsFollowTheValueFormat()
+        {
+            ChartAxis x = NewChart().XAxis;
+
+            x.ValueFormat = ChartValueFormat.Time;
+            x.AddRange(0.25, 0.5, 0.25);
+            Assert.Equal(DateTime.FromOADate(0.25).ToShortTimeString(), x.Items[0].Label);
+
+            x.ValueFormat = ChartValueFormat.Currency;
+            x.AddRange(1, 2, 1);
+            Assert.Equal(1.0.ToString("C"), x.Items[0].Label);
+        }
+
+        [Fact]
+        public void PaletteColoursOnlyTheSeriesWithoutColour()
+        {
+            RadChart chart = NewChart();
+            // A custom palette comes before the built-in one of the same name.
+            chart.CustomPalettes.Add(new ChartSeriesPalette("Bright", new Color[] { Color.Navy, Color.Teal, Color.Olive }));
+            chart.CreateSeries("A", Color.Empty, ChartSeriesType.Bar).SetValues(1, 2);
+            chart.CreateSeries("B", Color.Yellow, ChartSeriesType.Bar).SetValues(1, 2);
+            chart.CreateSeries("C", Color.Empty, ChartSeriesType.Bar).SetValues(1, 2);
+            chart.Palette = "Bright";
+
+            chart.GetBitmap().Dispose();
+
+            Assert.Equal(Color.Navy, chart.Series[0].MainColor);
+            Assert.Equal(Color.Yellow, chart.Series[1].MainColor);
+            Assert.Equal(Color.Olive, chart.Series[2].MainColor);
+        }
+    }
+}
