@@ -31,7 +31,7 @@ namespace Telerik.ChartExamplesCS.LiveDataFeed
 				settings.XmlResolver = null;
 				// DTD processing is ignored and no resolver is set, so the feed cannot pull in
 				// external entities or documents.
-				using (XmlReader reader = XmlReader.Create("http://store.example/rss_feed.rss", settings))
+				using (XmlReader reader = XmlReader.Create(System.Configuration.ConfigurationManager.AppSettings["LiveDataFeedUrl"], settings))
 					ds.ReadXml(reader);
      
 				// Set the chart's behavior

@@ -43,6 +43,7 @@ namespace Telerik.ChartExamplesCS.NegativeValues
         private void InitializeComponent()
         {    
             this.Load += new System.EventHandler(this.Page_Load);
+            this.RadioButtonList1.SelectedIndexChanged += new System.EventHandler(this.RadioButtonList1_SelectedIndexChanged);
 
         }
         #endregion

@@ -48,6 +48,7 @@ namespace Telerik.ChartExamplesVB.Functionality.NegativeValues
         /// </summary>
         private void InitializeComponent()
         {
+            RadioButtonList1.SelectedIndexChanged += new System.EventHandler(RadioButtonList1_SelectedIndexChanged);
         }
         #endregion
 

@@ -1,0 +1,1 @@
+../../../../003_TelerikChartExamplesCS/src/DrillDown2/data.sql

@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Telerik.ChartExamplesVB.Functionality.PostbackEvents2.DefaultVB" %>
+<%@ Register Assembly="WebCharts" Namespace="Telerik.WebControls" TagPrefix="rad" %>
+<html>
+<head><title>PostbackEvents2</title></head>
+<body>
+<form id="form1" runat="server">
+<h2>PostbackEvents2</h2>
+<rad:RadChart ID="RadChart1" runat="server" Width="500px" Height="300px" Palette="Bright" DefaultType="Pie">
+  <Series>
+    <rad:ChartSeries Name="Products" Type="Pie">
+      <Items>
+        <rad:ChartSeriesItem YValue="40" Name="Cars" />
+        <rad:ChartSeriesItem YValue="35" Name="Trucks" />
+        <rad:ChartSeriesItem YValue="25" Name="Buses" />
+      </Items>
+    </rad:ChartSeries>
+  </Series>
+</rad:RadChart>
+<rad:RadChart ID="RadChart2" runat="server" Width="500px" Height="300px" Palette="Bright" DefaultType="Bar">
+  <Series>
+    <rad:ChartSeries Name="Regions" Type="Bar">
+      <Items>
+        <rad:ChartSeriesItem YValue="30" Name="America" />
+        <rad:ChartSeriesItem YValue="50" Name="Europe" />
+        <rad:ChartSeriesItem YValue="20" Name="Asia" />
+      </Items>
+    </rad:ChartSeries>
+  </Series>
+</rad:RadChart>
+</form>
+</body>
+</html>

@@ -1,0 +1,1 @@
+../../../../003_TelerikChartExamplesCS/src/DatabaseBinding/chart.sql
