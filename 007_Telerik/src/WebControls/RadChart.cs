@@ -596,6 +596,8 @@ namespace Telerik.WebControls
             int seriesIndex = int.Parse(parts[0]);
             int itemIndex = int.Parse(parts[1]);
             int legendIndex = parts.Length > 2 ? int.Parse(parts[2]) : -1;
+            // Items restored from view state are numbered only when drawn; the handler reads Index.
+            Chart.EnumerateElements();
 
             ChartSeries series = GetChartSeries(seriesIndex);
             ChartSeriesItem item = null;
