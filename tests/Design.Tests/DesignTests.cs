@@ -74,9 +74,10 @@ public class DesignTests
     [Fact]
     public void CancelRestoresTheChart()
     {
-        bool ok = Edit(f => { f.cbElementsSeriesOrientation.SelectedItem = "Horizontal"; f.btnCancel.PerformClick(); });
+        bool ok = Edit(f => { f.cbElementsSeriesOrientation.SelectedItem = "Horizontal"; f.tbAlternateText.Text = "changed"; f.btnCancel.PerformClick(); });
         Assert.False(ok);
         Assert.Equal(ChartSeriesOrientation.Vertical, chart.SeriesOrientation);
+        Assert.Equal("", chart.AlternateText);
     }
 
     [Fact]

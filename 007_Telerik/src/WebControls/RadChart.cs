@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Web;
 using System.Web.UI;
@@ -425,6 +426,14 @@ namespace Telerik.WebControls
             XmlElement root = doc.CreateElement("radchart");
             doc.AppendChild(root);
             chart.SaveToXml(doc, root);
+            // The control's own settings go with the chart, so that a snapshot restores all that the
+            // editor changes.
+            root.SetAttribute("Width", Width.ToString(CultureInfo.InvariantCulture));
+            root.SetAttribute("Height", Height.ToString(CultureInfo.InvariantCulture));
+            root.SetAttribute("AlternateText", AlternateText);
+            root.SetAttribute("ChartImageFormat", new ImageFormatConverter().ConvertToInvariantString(ChartImageFormat));
+            root.SetAttribute("Palette", Palette);
+            root.SetAttribute("DataGroupsColumn", DataGroupsColumn);
             return doc.OuterXml;
         }
 
@@ -444,6 +453,16 @@ namespace Telerik.WebControls
             loaded._palette = chart._palette;
             loaded.LoadFromXml(doc.DocumentElement);
             chart = loaded;
+            XmlElement root = doc.DocumentElement;
+            if (root.HasAttribute("ChartImageFormat"))
+            {
+                Width = Unit.Parse(root.GetAttribute("Width"), CultureInfo.InvariantCulture);
+                Height = Unit.Parse(root.GetAttribute("Height"), CultureInfo.InvariantCulture);
+                AlternateText = root.GetAttribute("AlternateText");
+                ChartImageFormat = (ImageFormat)new ImageFormatConverter().ConvertFromInvariantString(root.GetAttribute("ChartImageFormat"));
+                Palette = root.GetAttribute("Palette");
+                DataGroupsColumn = root.GetAttribute("DataGroupsColumn");
+            }
         }
 
         /// <summary>
