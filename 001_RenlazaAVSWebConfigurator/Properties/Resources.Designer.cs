@@ -7,8 +7,6 @@ namespace Renlaza.AVS.WebConfigurator.Properties
     {
         private static System.Resources.ResourceManager resourceMan;
 
-        private static System.Globalization.CultureInfo resourceCulture;
-
         internal static System.Resources.ResourceManager ResourceManager
         {
             get
@@ -22,45 +20,39 @@ namespace Renlaza.AVS.WebConfigurator.Properties
             }
         }
 
-        internal static System.Globalization.CultureInfo Culture
-        {
-            get { return resourceCulture; }
-            set { resourceCulture = value; }
-        }
-
         internal static System.Drawing.Bitmap abrir
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("abrir", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("abrir"); }
         }
 
         internal static System.Drawing.Bitmap cab_instalador
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("cab_instalador", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("cab_instalador"); }
         }
 
         internal static System.Drawing.Bitmap cancelar
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("cancelar", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("cancelar"); }
         }
 
         internal static System.Drawing.Bitmap close
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("close", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("close"); }
         }
 
         internal static System.Drawing.Bitmap comprobar
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("comprobar", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("comprobar"); }
         }
 
         internal static System.Drawing.Bitmap fondo
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("fondo", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("fondo"); }
         }
 
         internal static System.Drawing.Bitmap guardar
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("guardar", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("guardar"); }
         }
     }
 }

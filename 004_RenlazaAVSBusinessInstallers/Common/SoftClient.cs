@@ -2,8 +2,6 @@ namespace Renlaza.AVS.Common.Entities
 {
     public class SoftClient
     {
-        public SoftClient() { }
-
         public string CompanyPath { get; set; }
 
         public string BasePath { get; set; }

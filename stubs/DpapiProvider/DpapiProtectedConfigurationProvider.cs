@@ -48,11 +48,6 @@ namespace DpapiProvider
         public override XmlNode Decrypt(XmlNode encryptedNode)
         {
             XmlNode value = encryptedNode.SelectSingleNode(".//CipherValue");
-            if (value == null)
-            {
-                throw new ConfigurationErrorsException("EncryptedData has no CipherValue: " + encryptedNode.OuterXml);
-            }
-
             byte[] plain = ProtectedData.Unprotect(Convert.FromBase64String(value.InnerText.Trim()), this.entropy, this.scope);
             var doc = new XmlDocument { PreserveWhitespace = true };
             doc.LoadXml(Encoding.UTF8.GetString(plain));

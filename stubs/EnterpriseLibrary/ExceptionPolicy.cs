@@ -1,8 +1,8 @@
 // Stand-in for Enterprise Library's Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.ExceptionPolicy
 // (only HandleException(Exception, string) is used). It applies the named policy from the program's
 // configuration section "exceptionHandling": the entry for the most specific exception type runs its
-// handlers (logging, wrap, replace) and its postHandlingAction decides the answer (None: false,
-// NotifyRethrow: true, ThrowNewException: throws the handled exception).
+// logging handlers and its postHandlingAction decides the answer (None: false, NotifyRethrow: true,
+// ThrowNewException: throws the handled exception).
 using System;
 using System.Configuration;
 using System.Diagnostics;
@@ -54,26 +54,15 @@ namespace Microsoft.Practices.EnterpriseLibrary.ExceptionHandling
 
         private static bool Apply(XmlElement entry, Exception exception)
         {
-            Exception current = exception;
             foreach (XmlElement handler in entry.SelectNodes("exceptionHandlers/add"))
             {
                 string type = handler.GetAttribute("type");
-                if (type.Contains("LoggingExceptionHandler"))
-                {
-                    Trace.TraceError("{0}: {1}", handler.GetAttribute("title"), current);
-                }
-                else if (type.Contains("WrapHandler"))
-                {
-                    current = (Exception)Activator.CreateInstance(Type.GetType(handler.GetAttribute("wrapExceptionType"), true), handler.GetAttribute("exceptionMessage"), current);
-                }
-                else if (type.Contains("ReplaceHandler"))
-                {
-                    current = (Exception)Activator.CreateInstance(Type.GetType(handler.GetAttribute("replaceExceptionType"), true), handler.GetAttribute("exceptionMessage"));
-                }
-                else
+                if (!type.Contains("LoggingExceptionHandler"))
                 {
                     throw new ConfigurationErrorsException("Unknown exception handler type '" + type + "'.");
                 }
+
+                Trace.TraceError("{0}: {1}", handler.GetAttribute("title"), exception);
             }
 
             switch (entry.GetAttribute("postHandlingAction"))
@@ -81,7 +70,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.ExceptionHandling
                 case "None":
                     return false;
                 case "ThrowNewException":
-                    throw current;
+                    throw exception;
                 default:
                     return true;
             }

@@ -384,7 +384,6 @@ namespace Telerik.WebControls
         {
             if (!((IList)chart.Series).Contains(series))
             {
-                series.chart = chart;
                 chart.AddChartSeries(series);
             }
         }
@@ -489,10 +488,6 @@ namespace Telerik.WebControls
             base.LoadViewState(state[0]);
             chart.DefaultType = (ChartSeriesType)state[2];
             LoadXml((string)state[1]);
-            if (!string.IsNullOrEmpty(Palette))
-            {
-                Palette = Palette;
-            }
         }
 
         #endregion
@@ -506,10 +501,6 @@ namespace Telerik.WebControls
         {
             int width = (int)Width.Value;
             int height = (int)Height.Value;
-            foreach (ChartSeries s in chart.Series)
-            {
-                s.chart = chart;
-            }
             chart.Draw(width, height, null);
             Image image = chart.GetBitmap();
             if (!(image is Bitmap))
@@ -525,7 +516,7 @@ namespace Telerik.WebControls
             using (Pen pen = new Pen(Color.FromArgb(150, 51, 51, 51)))
             using (Brush brush = new SolidBrush(Color.FromArgb(150, Color.White)))
             {
-                new ChartTrialMessage("www.telerik.com").DrawMessage(g, new Rectangle(0, 0, width, height), pen, brush);
+                new ChartTrialMessage(string.Empty).DrawMessage(g, new Rectangle(0, 0, width, height), pen, brush);
             }
             return image;
         }

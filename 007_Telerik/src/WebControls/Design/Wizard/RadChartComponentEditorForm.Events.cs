@@ -187,7 +187,7 @@ namespace Telerik.WebControls.Design.Wizard
 			this.tbGridlinesVerticalWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbGridlinesVerticalWidth_KeyDown);
 			this.btnGridlinesVerticalColor.Click += new EventHandler(this.btnGridlinesVerticalColor_Click);
 			// CheckedChanged fires on every change of Checked, including changes made in code, so
-			// setting these check boxes while loading the wizard also triggers their handlers.
+			// refilling these check boxes on Reset also triggers their handlers.
 			this.cbxGridlinesVerticalVisible.CheckedChanged +=  new EventHandler(this.cbxGridlinesVerticalVisible_CheckedChanged);
 
 			this.btnGridlinesHorizontalCopy.Click += new EventHandler(this.btnGridlinesHorizontalCopy_Click);
