@@ -52,6 +52,8 @@ http {
   server {
     listen 127.0.0.1:$port;
     location = / { return 302 /cs/; }
+    # the C# site's ImageMaps links use a ChartTypes/ layout; its chart-type pages stand in /cs/
+    location ~ ^/ChartTypes/(\w+/DefaultCS\.aspx)\$ { return 302 /cs/\$1; }
     location /feed/ { alias $root/stubs/feed/; types { application/rss+xml rss; } }
     location /cs/ { alias $root/003_TelerikChartExamplesCS/src/; include $run/fastcgi.conf; }
     location /vb/ { alias $root/005_TelerikChartExamplesVB/src/; include $run/fastcgi.conf; }

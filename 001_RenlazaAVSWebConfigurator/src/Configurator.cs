@@ -475,7 +475,8 @@ namespace Renlaza.AVS.WebConfigurator
                 else
                 {
                     this.txtDataBase.Text = "";
-                    connection = new System.Data.OracleClient.OracleConnection(connectionInfo.ToString());
+                    // Unpooled: a test connection leaves no pool behind for the finaliser.
+                    connection = new System.Data.OracleClient.OracleConnection(connectionInfo.ToString() + ";Pooling=false");
                 }
 
                 try

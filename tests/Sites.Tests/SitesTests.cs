@@ -152,12 +152,14 @@ namespace Sites.Tests
         // page, chart whose image must change (a leading "=" : must stay the same), text the answer must hold, fields posted
         [InlineData("cs/AddingSeries/DefaultCS.aspx", "RadChart1", ">APR<", "dropDownQuarter=Q2")]
         [InlineData("vb/Programming/AddingSeries/DefaultVB.aspx", "RadChart1", "", "btnAddEmployee=Add employee", "txtBoxSalary1=900", "txtBoxSalary2=1000", "txtBoxSalary3=1100")]
+        [InlineData("vb/Programming/AddingSeries/DefaultVB.aspx", "RadChart1", "", "btnAddEmployee=Add employee", "txtBoxMinSalary=abc")]
         [InlineData("cs/DatabaseBinding/DefaultCS.aspx", "RadChart1", "", "dropDownYears=2005")]
         [InlineData("vb/Programming/DatabaseBinding/DefaultVB.aspx", "RadChart2", "", "dropDownCategory=Services")]
         [InlineData("cs/DrillDown/DefaultCS.aspx", "RadChart1", "Quarter4", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,1,-1")]
         [InlineData("vb/Functionality/DrillDown/DefaultVB.aspx", "RadChart1", "Quarter4", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,2,-1")]
         [InlineData("cs/DrillDown2/DefaultCS.aspx", "RadChart1", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,2,-1")]
         [InlineData("vb/Functionality/DrillDown2/DefaultVB.aspx", "RadChart1", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,1,-1")]
+        [InlineData("cs/DrillDown2/DefaultCS.aspx", "=RadChart1", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,-1,-2")]
         [InlineData("cs/ImageMaps/DefaultCS.aspx", "=RadChart1", "Spline/DefaultCS.aspx")]
         [InlineData("vb/Functionality/ImageMaps/DefaultVB.aspx", "=RadChart1", "Spline/DefaultVB.aspx")]
         [InlineData("cs/LiveDataFeed/DefaultCS.aspx", "=RadChart1", "")]
@@ -171,7 +173,6 @@ namespace Sites.Tests
         [InlineData("vb/Programming/Poll/DefaultVB.aspx", "RadChart1", "", "radioButtonsDisplayKind=Votes")]
         [InlineData("cs/PostbackEvents/DefaultCS.aspx", "=RadChart1", "value=\"item 2\"", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=1,2,-1")]
         [InlineData("vb/Functionality/PostbackEvents/DefaultVB.aspx", "=RadChart1", "value=\"legend 2\"", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,-1,1")]
-        [InlineData("cs/PostbackEvents2/DefaultCS.aspx", "RadChart2", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,1,-1")]
         [InlineData("vb/Functionality/PostbackEvents2/DefaultVB.aspx", "RadChart2", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,2,-1")]
         [InlineData("cs/SettingValues/DefaultCS.aspx", "RadChart1", "value=\"1234\"", "txtBoxSales=1234", "btnSet=Set")]
         [InlineData("vb/Programming/SettingValues/DefaultVB.aspx", "RadChart1", "", "Button1=Generate random values")]
@@ -183,6 +184,22 @@ namespace Sites.Tests
             chart = chart.TrimStart('=');
             Assert.Equal(same, ChartImage(before, chart).SequenceEqual(ChartImage(after, chart)));
             Assert.Contains(shows, after.Html);
+        }
+
+        [Fact]
+        public void SliceClickGivesTheBarsTheColourOfTheSlice()
+        {
+            // the second slice, Trucks, is drawn orange
+            Page after = Post(Get("cs/PostbackEvents2/DefaultCS.aspx"), new[] { "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,1,-1" });
+            using (Bitmap bars = new Bitmap(new MemoryStream(ChartImage(after, "RadChart2"))))
+            {
+                int orange = 0;
+                for (int x = 0; x < bars.Width; x++)
+                    for (int y = 0; y < bars.Height; y++)
+                        if (bars.GetPixel(x, y).ToArgb() == Color.Orange.ToArgb())
+                            orange++;
+                Assert.True(orange > bars.Width * bars.Height / 10, orange + " orange pixels");
+            }
         }
 
         /// <summary>Opens a copy of a page's data (the SQL text) through the OleDb classes, as the page does.</summary>

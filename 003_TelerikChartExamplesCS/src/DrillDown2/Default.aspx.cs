@@ -214,15 +214,17 @@ namespace Telerik.ChartExamplesCS.DrillDown2
 		}
 
 		/// <summary>
-		/// A click on a bar passes that bar's axis label (a day) to GetDataByDay. Any other click
-		/// reloads the day already shown in the title, since the line series is kept.
+		/// A click on a bar passes that bar's axis label (a day) to GetDataByDay; a click on the
+		/// legend of the bars keeps them. Any other click reloads the day already shown in the
+		/// title, since the line series is kept.
 		/// </summary>
 		private void RadChart1_Click(object sender, Telerik.WebControls.ChartClickEventArgs args)
 		{
-			// If args.Series or args.SeriesItem is null, this throws; unlike the first drill-down
-			// page, no null check is made here.
 			if (args.Series.Type == ChartSeriesType.Bar)
-				GetDataByDay(((ChartAxis)RadChart1.XAxis).Items[args.SeriesItem.Index].Label);
+			{
+				if (args.SeriesItem != null)
+					GetDataByDay(((ChartAxis)RadChart1.XAxis).Items[args.SeriesItem.Index].Label);
+			}
 			else
 				GetDataByDay(RadChart1.ChartTitle.Text);
 		}	

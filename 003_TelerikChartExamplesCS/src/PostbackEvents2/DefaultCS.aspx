@@ -9,9 +9,9 @@
   <Series>
     <rad:ChartSeries Name="Products" Type="Pie">
       <Items>
-        <rad:ChartSeriesItem YValue="40" Name="Cars" />
-        <rad:ChartSeriesItem YValue="35" Name="Trucks" />
-        <rad:ChartSeriesItem YValue="25" Name="Buses" />
+        <rad:ChartSeriesItem YValue="40" Name="Cars" Appearance-MainColor="Red" Appearance-SecondColor="Red" />
+        <rad:ChartSeriesItem YValue="35" Name="Trucks" Appearance-MainColor="Orange" Appearance-SecondColor="Orange" />
+        <rad:ChartSeriesItem YValue="25" Name="Buses" Appearance-MainColor="Gold" Appearance-SecondColor="Gold" />
       </Items>
     </rad:ChartSeries>
   </Series>

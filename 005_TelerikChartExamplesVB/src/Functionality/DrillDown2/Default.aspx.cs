@@ -231,8 +231,9 @@ namespace Telerik.ChartExamplesVB.Functionality.DrillDown2
             if (args.Series.Type == ChartSeriesType.Bar)
             {
                 // A bar is one of the day averages; its index picks the matching X axis label,
-                // which is the day string.
-                GetDataByDay(RadChart1.XAxis.Items[args.SeriesItem.Index].Label);
+                // which is the day string. A click on the legend of the bars keeps them.
+                if (args.SeriesItem != null)
+                    GetDataByDay(RadChart1.XAxis.Items[args.SeriesItem.Index].Label);
             }
             else
             {

@@ -191,7 +191,12 @@ namespace Telerik.ChartExamplesVB.Programming.AddingSeries
 			RadChart1.YAxis.IsZeroBased = false;
 			RadChart1.YAxis.Step = 100;
 			RadChart1.Legend.Visible = true;
-			SetYAxis(Int32.Parse(txtBoxMinSalary.Text));
+			try
+			{
+				SetYAxis(Int32.Parse(txtBoxMinSalary.Text));
+			}
+			catch (Exception ex)
+			{ }
 		}
 
 		private void btnApplyMinSalary_Click(object sender, System.EventArgs e)
