@@ -1,7 +1,8 @@
 // Stands in for the ASP.NET control designers of System.Design (ControlDesigner,
-// BaseDataBoundControlDesigner, DataBoundControlDesigner): Mono's builds of them throw
-// NotImplementedException from their constructors, so no designer derived from them can be
-// created. Only the members the chart's designer, action list and editor form use. It is compiled
+// BaseDataBoundControlDesigner, DataBoundControlDesigner) and for its DataSourceIDConverter: Mono's
+// builds of the designers throw NotImplementedException from their constructors, so no designer
+// derived from them can be created, and its converter throws from GetStandardValues. Only the
+// members the chart's designer, action list and editor form use. It is compiled
 // into the chart library, where these source types take precedence over System.Design's.
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -78,7 +79,9 @@ namespace System.Web.UI.Design.WebControls
             using (WinForms.Form form = new WinForms.Form())
             {
                 WinForms.ComboBox kinds = new WinForms.ComboBox { DropDownStyle = WinForms.ComboBoxStyle.DropDownList, Left = 10, Top = 10, Width = 260 };
-                foreach (Type t in new Type[] { typeof(SqlDataSource), typeof(AccessDataSource), typeof(XmlDataSource), typeof(ObjectDataSource) })
+                // No AccessDataSource: Mono's OleDb is not implemented, and the connection an
+                // Access source makes throws again when finalised, which ends the program.
+                foreach (Type t in new Type[] { typeof(SqlDataSource), typeof(XmlDataSource), typeof(ObjectDataSource) })
                 {
                     if (dataSourceType.IsAssignableFrom(t)) kinds.Items.Add(t);
                 }
@@ -105,6 +108,42 @@ namespace System.Web.UI.Design.WebControls
                 }
                 return result;
             }
+        }
+    }
+
+    /// <summary>
+    /// The choices of a DataSourceID drop-down: "(None)", which stands for no data source, and the
+    /// IDs of the data source controls in the container of the edited control (or of the control
+    /// whose smart-tag action list is edited).
+    /// </summary>
+    public class DataSourceIDConverter : StringConverter
+    {
+        private const string None = "(None)";
+
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            System.Collections.ArrayList ids = new System.Collections.ArrayList { None };
+            DesignerActionList list = context.Instance as DesignerActionList;
+            IComponent component = list != null ? list.Component : context.Instance as IComponent;
+            if (component != null && component.Site != null)
+            {
+                foreach (IComponent c in component.Site.Container.Components)
+                {
+                    Control control = c as Control;
+                    if (control is IDataSource && !string.IsNullOrEmpty(control.ID)) ids.Add(control.ID);
+                }
+            }
+            return new StandardValuesCollection(ids);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            return None.Equals(value) ? string.Empty : base.ConvertFrom(context, culture, value);
         }
     }
 

@@ -5,10 +5,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
+using System.Drawing.Design;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using DataSources = System.Web.UI.WebControls;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using charts::Telerik.WebControls;
 using charts::Telerik.WebControls.Design.Wizard;
 using Xunit;
@@ -25,6 +29,13 @@ public class DesignTests
     readonly ChartControlDesigner designer;
     readonly List<ComponentChangedEventArgs> changes = new List<ComponentChangedEventArgs>();
 
+    static DesignTests()
+    {
+        // the host's part, as the design example does it: data source controls get a designer Mono can create
+        foreach (Type type in new[] { typeof(DataSources.SqlDataSource), typeof(DataSources.XmlDataSource), typeof(DataSources.ObjectDataSource) })
+            TypeDescriptor.AddAttributes(type, new DesignerAttribute(typeof(ComponentDesigner)));
+    }
+
     public DesignTests()
     {
         DesignSurface surface = new DesignSurface();
@@ -35,19 +46,59 @@ public class DesignTests
         designer = (ChartControlDesigner)host.GetDesigner(chart);
     }
 
-    /// <summary>Opens the editor on the chart as the action list does and runs act once it shows.</summary>
-    bool Edit(Action<RadChartComponentEditorForm> act)
+    /// <summary>Runs act once, on the first shown form that which picks.</summary>
+    static void OnceShown(Func<Form, bool> which, Action<Form> act)
     {
         EventHandler idle = null;
         idle = (s, e) =>
         {
-            RadChartComponentEditorForm form = Application.OpenForms.OfType<RadChartComponentEditorForm>().FirstOrDefault();
-            if (form == null || !form.Visible) return;
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
+            if (form == null) return;
             Application.Idle -= idle;
             act(form);
         };
         Application.Idle += idle;
-        return new RadChartComponentEditor().EditComponent(chart);
+    }
+
+    /// <summary>Opens the chart's component editor and runs act once the editor form shows.</summary>
+    bool Edit(Action<RadChartComponentEditorForm> act)
+    {
+        OnceShown(f => f is RadChartComponentEditorForm, f => act((RadChartComponentEditorForm)f));
+        return ((ComponentEditor)TypeDescriptor.GetEditor(chart, typeof(ComponentEditor))).EditComponent(chart);
+    }
+
+    /// <summary>What a property grid or smart tag panel hands a type editor or converter.</summary>
+    class Grid : ITypeDescriptorContext, IWindowsFormsEditorService
+    {
+        public object Instance { get; set; }
+        public Action<Form> OnDialog;
+        public readonly List<object> DropDownItems = new List<object>();
+
+        public IContainer Container { get { return null; } }
+        public PropertyDescriptor PropertyDescriptor { get { return null; } }
+        public void OnComponentChanged() { }
+        public bool OnComponentChanging() { return true; }
+        public object GetService(Type type) { return type == typeof(IWindowsFormsEditorService) ? this : null; }
+        public void CloseDropDown() { }
+        public void DropDownControl(Control control) { DropDownItems.AddRange(((ListBox)control).Items.Cast<object>()); }
+
+        public DialogResult ShowDialog(Form dialog)
+        {
+            OnceShown(f => f == dialog, OnDialog);
+            return dialog.ShowDialog();
+        }
+    }
+
+    static void Press(Control parent, string text)
+    {
+        Button button = Descendants(parent).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
+        Assert.True(button != null, text + " not among: " + string.Join(", ", Descendants(parent).Select(c => c.GetType().Name + " " + c.Text)));
+        button.PerformClick();
+    }
+
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 
     [Fact]
@@ -149,6 +200,54 @@ public class DesignTests
         chart.DataSourceID = "SqlDataSource1";
         Assert.Contains("Configure Data Source", items());
         Assert.Contains("Chart Wizard", items());
+    }
+
+    [Fact]
+    public void PaletteAddedInThePropertyGridIsNamedAndOfferedByThePaletteDropDown()
+    {
+        Grid grid = new Grid { Instance = chart, OnDialog = f => { Press(f, "Add"); Press(f, "OK"); } };
+        PropertyDescriptor palettes = TypeDescriptor.GetProperties(chart)["CustomPalettes"];
+        ((UITypeEditor)palettes.GetEditor(typeof(UITypeEditor))).EditValue(grid, grid, palettes.GetValue(chart));
+        Assert.Equal("Palette 1", chart.CustomPalettes.Cast<ChartSeriesPalette>().Single().Name);
+
+        DesignerActionList list = designer.ActionLists[0];
+        Grid panel = new Grid { Instance = list };
+        ((UITypeEditor)TypeDescriptor.GetProperties(list)["Palette"].GetEditor(typeof(UITypeEditor))).EditValue(panel, panel, "");
+        Assert.Contains("Palette 1", panel.DropDownItems);
+    }
+
+    [Fact]
+    public void DataSourceChoiceListsTheSurfaceDataSourcesAndSetsTheChartsDataSourceID()
+    {
+        ((System.Web.UI.Control)host.CreateComponent(typeof(DataSources.SqlDataSource), "Sales")).ID = "Sales";
+        DesignerActionList list = designer.ActionLists[0];
+        Grid panel = new Grid { Instance = list };
+        PropertyDescriptor id = TypeDescriptor.GetProperties(list)["DataSourceID"];
+        Assert.Equal(new object[] { "(None)", "Sales" }, id.Converter.GetStandardValues(panel).Cast<object>());
+        id.SetValue(list, id.Converter.ConvertFrom(panel, CultureInfo.CurrentCulture, "Sales"));
+        Assert.Equal("Sales", chart.DataSourceID);
+        id.SetValue(list, id.Converter.ConvertFrom(panel, CultureInfo.CurrentCulture, "(None)"));
+        Assert.Equal("", chart.DataSourceID);
+    }
+
+    [Fact]
+    public void NewDataSourceFromTheEditorFormIsMadeWithItsIDAndBound()
+    {
+        Edit(f =>
+        {
+            OnceShown(d => d.Text == "Choose a Data Source Type", d =>
+            {
+                Descendants(d).OfType<TextBox>().Single().Text = "Sales";
+                // the new source is not configured, so the form says it has no data to preview
+                OnceShown(m => m.GetType().Name == "MessageBoxForm", m => m.Close());
+                Press(d, "OK");
+            });
+            f.cbDataSourceID.SelectedIndex = f.cbDataSourceID.Items.Count - 1;
+            typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.cbDataSourceID, new object[] { EventArgs.Empty });
+            f.btnOK.PerformClick();
+        });
+        Assert.Equal("Sales", chart.DataSourceID);
+        Assert.Contains(host.Container.Components.OfType<DataSources.SqlDataSource>(), s => s.ID == "Sales");
     }
 
     [Fact]

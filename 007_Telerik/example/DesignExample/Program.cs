@@ -36,6 +36,13 @@ static class Program
         }
         Directory.CreateDirectory(outDir);
 
+        // The page designer's part for data source controls: Mono's designers for them throw from
+        // their constructors, so a new one made from the editor form gets a plain component designer.
+        foreach (Type type in new[] { typeof(System.Web.UI.WebControls.SqlDataSource), typeof(System.Web.UI.WebControls.XmlDataSource), typeof(System.Web.UI.WebControls.ObjectDataSource) })
+        {
+            TypeDescriptor.AddAttributes(type, new DesignerAttribute(typeof(ComponentDesigner)));
+        }
+
         DesignSurface surface = new DesignSurface();
         surface.BeginLoad(typeof(UserControl));
         IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));

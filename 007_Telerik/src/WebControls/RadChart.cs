@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
@@ -25,6 +26,7 @@ namespace Telerik.WebControls
     /// </summary>
     [ParseChildren(true), PersistChildren(false)]
     [Designer("Telerik.ChartDesigners.ChartDesigner, WebCharts")]
+    [Editor("Telerik.WebControls.Design.Wizard.RadChartComponentEditor, WebCharts", typeof(ComponentEditor))]
     public partial class RadChart : DataBoundControl, IPostBackEventHandler
     {
         public delegate void ChartClickEventHandler(object sender, ChartClickEventArgs args);
@@ -53,6 +55,7 @@ namespace Telerik.WebControls
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [Editor(typeof(SeriesCollectionEditor), typeof(UITypeEditor))]
         public ChartSeriesCollection Series
         {
             get { return chart.Series; }
@@ -110,6 +113,7 @@ namespace Telerik.WebControls
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [Editor(typeof(TitlesCollectionEditor), typeof(UITypeEditor))]
         public ChartTitlesCollection Titles
         {
             get { return chart.Titles; }
@@ -250,6 +254,7 @@ namespace Telerik.WebControls
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [Editor(typeof(ChartSeriesCustomPaletteCollectionEditor), typeof(UITypeEditor))]
         public ChartSeriesCustomPaletteCollection CustomPalettes
         {
             get { return customPalettes; }

@@ -600,7 +600,16 @@ namespace Telerik.WebControls.Design.Wizard
 
             if (localDataSource != null)
             {
-                localDataSource.GetView("DefaultView").Select(new DataSourceSelectArguments(), new DataSourceViewSelectCallback(DataSourceViewSelectCallback));
+                try
+                {
+                    localDataSource.GetView("DefaultView").Select(new DataSourceSelectArguments(), new DataSourceViewSelectCallback(DataSourceViewSelectCallback));
+                }
+                catch (Exception ex)
+                {
+                    // A source that is not configured yet, such as a new one whose configuration
+                    // was skipped, has no data to preview.
+                    MessageBox.Show(ex.Message);
+                }
             }  
         }
         /// <summary>
