@@ -196,12 +196,10 @@ namespace Renlaza.AVS.WebConfigurator.Bussiness.Rules
         /// <param name="config">El objeto de seccion que contiene las configuraciones.</param>
         public static string GetGlobalizationInfo(System.Configuration.Configuration config)
         {
-            // The "auto" default is always overwritten; a missing section throws instead of
-            // returning it.
+            // The "auto" default is always overwritten by the culture that
+            // SaveGlobalizationInformation stores in this section.
             string culture = "auto";
-            // The cast requires this section to be declared with the GlobalizationSection type, or
-            // it throws InvalidCastException.
-            var section = (GlobalizationSection)config.GetSection("renlazaMultiTenant/ListItems");
+            var section = (GlobalizationSection)config.GetSection("system.web/globalization");
 
             culture = section.Culture;
             return culture;
