@@ -33,12 +33,13 @@ namespace accion {
 
         public override void Install(IDictionary stateSaver)
         {
+            base.Install(stateSaver);
             string instalarDirectorio = Context.Parameters["INSTALLDIR"];
             string appNameConfigurador = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles)+@"\Renlaza\Renlaza AVS Web\Renlaza.AVS.WebConfigurator.exe";
 
             ProcessStartInfo p = new ProcessStartInfo(appNameConfigurador);
             p.WindowStyle = ProcessWindowStyle.Normal;
-            p.Arguments = instalarDirectorio;
+            p.Arguments = instalarDirectorio == null ? null : "\"" + instalarDirectorio + (instalarDirectorio.EndsWith(@"\") ? @"\" : "") + "\"";
             // Process.Start returns without waiting, so Install finishes while the configurator is
             // still running.
             Process.Start(p);
