@@ -40,7 +40,7 @@ namespace Telerik.ChartExamplesCS.DatabaseBinding
 			foreach(DataRow row in ds.Tables[0].Rows)
 			{				
 				if (row["name"] != null)
-					dropDownCategory.Items.Add((string)row["name"]);
+					dropDownCategory.Items.Add(new ListItem((string)row["name"], row["ID"].ToString()));
 			}
 		}
 
@@ -101,8 +101,7 @@ namespace Telerik.ChartExamplesCS.DatabaseBinding
 
 		private void UpdateRadChart1(System.Data.OleDb.OleDbConnection dbCon)
 		{
-			// Totals every data value per category for the chosen year; rows are ordered by
-			// category ID so they line up with the category list by position.
+			// Totals every data value per category for the chosen year, one row per category ID.
 			string command = "SELECT C.ID, SUM(Value) AS [Sum] FROM (Category AS C INNER JOIN Subcategory AS SC ON C.Id=SC.Category_id) INNER JOIN [Data] AS D ON SC.ID=D.SubCategory_Id WHERE [Year]=? GROUP BY C.ID ORDER BY C.ID";
 			OleDbDataAdapter dbCmd = new OleDbDataAdapter(command, dbCon);
 			// The year is passed as a positional parameter; int.Parse throws if the selected year
@@ -129,7 +128,6 @@ namespace Telerik.ChartExamplesCS.DatabaseBinding
 			series.LabelAppearance.TextColor = Color.Black;
 			series.Clear();
 
-			int rowPos = 0;
 			// add some items to our series
 			foreach( DataRow row in ds.Tables[0].Rows)
 			{				
@@ -137,11 +135,8 @@ namespace Telerik.ChartExamplesCS.DatabaseBinding
 				{	
 					ChartSeriesItem item = new ChartSeriesItem();
 					item.YValue = (double)row["Sum"];				
-					// Names each slice by position in the category list, which assumes the query
-					// returns one row per category in the same order as the list. A category with
-					// no data for the year is skipped by the join and shifts every later name by
-					// one.
-					item.Name = dropDownCategory.Items[rowPos++].Text;
+					// Names each slice by the category list item whose value is the row's ID.
+					item.Name = dropDownCategory.Items.FindByValue(row["ID"].ToString()).Text;
 					item.Appearance.BorderColor = Color.Black;
 					series.Items.Add(item);
 				}
@@ -160,9 +155,8 @@ namespace Telerik.ChartExamplesCS.DatabaseBinding
 			// run the query
 			string command = 
 				"SELECT SC.Id, SC.Name, D.Year, D.Value FROM (Category AS C INNER JOIN Subcategory AS SC ON C.Id=SC.Category_id) INNER JOIN Data AS D ON SC.ID=D.SubCategory_Id WHERE C.ID={0} ORDER BY C.ID, SC.ID, Year;";
-			// Category IDs are taken as the list position plus one, so the Category table must
-			// hold IDs 1, 2, 3... in list order.
-			command = string.Format(command, dropDownCategory.SelectedIndex+1);
+			// The category ID is taken from the value stored with the selected list item.
+			command = string.Format(command, int.Parse(dropDownCategory.SelectedItem.Value));
 			OleDbDataAdapter dbCmd = new OleDbDataAdapter(command, dbCon);
 			DataSet ds = new DataSet(); 
 			dbCmd.Fill(ds);
