@@ -814,11 +814,11 @@ namespace Telerik.WebControls
 
 			// A Bezier series always uses exactly 4 points; when there are fewer items the spare
 			// slots repeat the first point, so DrawBeziers gets a valid count of 3n+1.
-			int totalPoints = (series.Type == ChartSeriesType.Bezier) ? 4 : series.Items.Count;
+			int totalPoints = (series.Type == ChartSeriesType.Bezier && series.Items.Count > 0) ? 4 : series.Items.Count;
 			PointF[] seriesPoints = new PointF[totalPoints];
 			for (int i = 0; i < totalPoints; i++)
 			{
-				if (totalPoints > series.Items.Count)
+				if (i >= series.Items.Count)
 				{
 					seriesPoints[i] = seriesPoints[0];
 					continue;
@@ -1239,10 +1239,10 @@ namespace Telerik.WebControls
 				//find sum of all values at this poin
 				foreach (ChartSeries series in _seriesCollection)
 				{
-					if (series.Type == ChartSeriesType.StackedBar100)
+					if (series.Type == ChartSeriesType.StackedBar100 && i < series.Items.Count)
 					{
-						// Unlike DrawStackedBars this reads series[i] with no count check, so
-						// every StackedBar100 series is expected to hold maxCount items.
+						// Like DrawStackedBars, a series with fewer items is skipped at positions
+						// past its last item.
 						chartItem = series[i];
 						xValue += Math.Abs(chartItem.YValue);
 					}
@@ -1251,7 +1251,7 @@ namespace Telerik.WebControls
 				y = zeroYValue;
 				foreach (ChartSeries series in _seriesCollection)
 				{
-					if (series.Type == ChartSeriesType.StackedBar100)
+					if (series.Type == ChartSeriesType.StackedBar100 && i < series.Items.Count)
 					{
 						chartItem = series[i];
 						// Each value's share of the absolute total at this position, kept on the
@@ -1697,7 +1697,16 @@ namespace Telerik.WebControls
 						graphic.DrawCurve(pen, seriesPoints);
 						break;
 					case 2: 
-						graphic.DrawBeziers(pen, seriesPoints);
+						Point[] bezierPoints = seriesPoints;
+						if (seriesPoints.Length > 0 && seriesPoints.Length % 3 != 1)
+						{
+							bezierPoints = new Point[seriesPoints.Length + (4 - seriesPoints.Length % 3) % 3];
+							for (int k = 0; k < bezierPoints.Length; k++)
+							{
+								bezierPoints[k] = seriesPoints[Math.Min(k, seriesPoints.Length - 1)];
+							}
+						}
+						graphic.DrawBeziers(pen, bezierPoints);
 						break;
 				}
 			}
@@ -2051,16 +2060,17 @@ namespace Telerik.WebControls
 
 		private bool InitGraphics()
 		{
-			// The Graphics is first made from the current bitmap; for EMF output it is replaced
-			// with one that draws into a new metafile on disk.
-			graphic = Graphics.FromImage(_bitmap);
 			// The temporary metafile from the previous render is released and deleted before a new
-			// one is made.
+			// one is made, and a bitmap of the size last drawn takes its place.
 			if (System.IO.File.Exists(tempImagePath))
 			{
 				_bitmap.Dispose();
 				System.IO.File.Delete(tempImagePath);
+				_bitmap = new Bitmap(_w, _h, PixelFormat.Format32bppArgb);
 			}
+			// The Graphics is made from the current bitmap; for EMF output it is replaced with one
+			// that draws into a new metafile on disk.
+			graphic = Graphics.FromImage(_bitmap);
 			if (parent.ChartImageFormat == ImageFormat.Emf && !_designTime)
 			{
 				// A metafile has to be created against a device context; the bitmap's HDC supplies
