@@ -257,10 +257,9 @@ namespace Telerik.WebControls
 							break;
 						case ChartTextDirection.Right:
 						{
-							// The offset is added here and again after the switch, so
-							// Right-direction text is shifted by twice HSpacing. For example, with
-							// Left=10, offset 5 and height 12, X is 10+5+12+5=32.
-							destinationLocation.X=(int)(rectangle.Left+m_hOffset+size.Height);
+							// The offset is added once, after the switch. For example, with
+							// Left=10, offset 5 and height 12, X is 10+12+5=27.
+							destinationLocation.X=(int)(rectangle.Left+size.Height);
 						}
 							break;
 					}
@@ -308,21 +307,21 @@ namespace Telerik.WebControls
 						// as normal above.
 						case ChartTextDirection.Right:
 						{
-							// The offset is subtracted here and again after the switch, so it
-							// counts twice. The same happens in the Left and Normal cases.
-							destinationLocation.X=rectangle.Right-m_hOffset;
+							// The offset is subtracted once, after the switch. The same happens
+							// in the Left and Normal cases.
+							destinationLocation.X=rectangle.Right;
 						}
 							break;
 
 						case ChartTextDirection.Left:
 						{
-							destinationLocation.X=(int)(rectangle.Right-size.Height-m_hOffset);
+							destinationLocation.X=(int)(rectangle.Right-size.Height);
 						}
 							break;
 
 						case ChartTextDirection.Normal:
 						{
-							destinationLocation.X=(int)(rectangle.Right-size.Width-m_hOffset);
+							destinationLocation.X=(int)(rectangle.Right-size.Width);
 						}
 							break;
 					}
