@@ -615,11 +615,11 @@ namespace Telerik.WebControls
         
             using (SolidBrush textBrush = new SolidBrush(m_color))
             {
-                // The text is moved to x 0 when it would start left of the origin. The overflow is
+                // An unrotated text is moved to x 0 when it would start left of the origin. The overflow is
                 // still reported to the caller through the return value.
                 verticalLabelOffset = -pt.X;
                 // verical label offset (if > 0, the label is out of its original bounds)
-                if (verticalLabelOffset > 0)
+                if (verticalLabelOffset > 0 && rotationAngle == 0)
                 {
                     pt.X = Math.Max(0, pt.X);
                 }
