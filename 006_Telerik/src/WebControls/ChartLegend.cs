@@ -171,7 +171,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Defines the horizontal alignment of the legend
 		/// </summary>
-		[DefaultValue(typeof(ChartHAlignment), "Center"), NotifyParentProperty(true), Browsable(true)]
+		[DefaultValue(typeof(ChartHAlignment), "Right"), NotifyParentProperty(true), Browsable(true)]
 		public ChartHAlignment HAlignment
 		{
 			get
@@ -246,7 +246,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Specifies the horizontal spacing from the horizontally aligned location
 		/// </summary>
-		[DefaultValue(0), Browsable(true), NotifyParentProperty(true)]
+		[DefaultValue(10), Browsable(true), NotifyParentProperty(true)]
 		public int HSpacing
 		{
 			get
@@ -261,7 +261,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Specifies the vertical spacing from the vertically aligned location
 		/// </summary>
-		[DefaultValue(-40), Browsable(true), NotifyParentProperty(true)]
+		[DefaultValue(0), Browsable(true), NotifyParentProperty(true)]
 		public int VSpacing
 		{
 			get
@@ -697,12 +697,13 @@ namespace Telerik.WebControls
 						(int)(textDimension.Width + extraWidth), (int)(textDimension.Height));
 					// Entries at positions below seriesItemCount are tagged -2. Later positions
 					// are tagged with their position minus seriesItemCount. Positions are counted
-					// after any reversal.
+					// before any reversal.
+					int pos = _reverseItemOrder ? itemList.Count - 1 - i : i;
 					int legendType;
-					if(i<seriesItemCount)
+					if(pos<seriesItemCount)
 						legendType = -2;
 					else
-						legendType = i - seriesItemCount;
+						legendType = pos - seriesItemCount;
 
 					// Clickable areas cover the marker and the label text, and are only registered
 					// when a map area builder exists.
