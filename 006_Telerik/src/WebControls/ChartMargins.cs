@@ -21,7 +21,7 @@ namespace Telerik.WebControls
 
 		#region Properties
 
-		[DescriptionAttribute("Left margin."), DefaultValue(typeof(Unit), "8%")]
+		[DescriptionAttribute("Left margin."), DefaultValue(typeof(Unit), "10%")]
 		[BrowsableAttribute(true), NotifyParentPropertyAttribute(true), PersistenceModeAttribute(PersistenceMode.Attribute)]
         public Unit Left
         {
@@ -45,7 +45,7 @@ namespace Telerik.WebControls
             set { _top = value; }
         }
 
-        [BrowsableAttribute(true), DefaultValue(typeof(Unit), "8%"), DescriptionAttribute("Bottom margin.") ]
+        [BrowsableAttribute(true), DefaultValue(typeof(Unit), "12%"), DescriptionAttribute("Bottom margin.") ]
         [NotifyParentPropertyAttribute(true), PersistenceModeAttribute(PersistenceMode.Attribute)]
         public Unit Bottom
         {
