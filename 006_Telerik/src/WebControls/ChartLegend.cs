@@ -679,6 +679,7 @@ namespace Telerik.WebControls
 					_legendFrame.Width = 0;
 					_legendFrame.Height = 0;
 				}
+				_background.chart = chart;
 				_background.Draw(graphic, _legendFrame);
 				
 				// Draw the symbol for every item

@@ -200,12 +200,12 @@ namespace Telerik.WebControls
             }
         }
         /// <summary>
-        /// The image path is used as given here, without MapPath, unlike the aligned mode. The
+        /// The image path is mapped with MapPath here, as in the aligned mode. The
         /// whole image is scaled into the rectangle.
         /// </summary>
         private void DrawStretchedImage()
         {
-            string ImageFileName = this.ImageUrl;
+            string ImageFileName = chart.MapPath(this.ImageUrl);
             try
             {
                 using (Image img = Image.FromFile(ImageFileName))
