@@ -278,7 +278,7 @@ namespace Telerik.WebControls
             // An empty frame is left out, so the default 0, 0, 0, 0 is not written.
             if( !_titleFrame.IsEmpty)
             {
-                titleElement.SetAttribute( "frame", _titleFrame.Left.ToString() + ", " + _titleFrame.Right.ToString() + ", " + _titleFrame.Top.ToString() + ", " + _titleFrame.Bottom.ToString() );
+                titleElement.SetAttribute( "rectangle", _titleFrame.X.ToString() + "," + _titleFrame.Y.ToString() + "," + _titleFrame.Width.ToString() + "," + _titleFrame.Height.ToString() );
             }
 
             m_background.SaveToXml(xmlDocument, titleElement);
