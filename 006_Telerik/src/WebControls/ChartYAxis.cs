@@ -212,7 +212,7 @@ namespace Telerik.WebControls
                     label.RectShape = new Rectangle( axisPoint1.X - m_markLength - m_spaceToItem, (int)(iterPointY - 1), m_markLength + m_spaceToItem, 2);
                     label.Alignment = ContentAlignment.MiddleLeft;
                     label.Text = curItem.Label;
-                    label.TextColor = m_defaultItemColor;
+                    label.TextColor = m_defaultItemColor == Color.Empty ? m_color : m_defaultItemColor;
                     label.TextFont = m_defaultItemFont;
                     label.RotationAngle = m_labelRotationAngle;
                     label.DrawRotated( graphics, Rectangle.Empty);
