@@ -312,7 +312,11 @@ namespace Telerik.WebControls
 						// exception as the inner one.
 						throw new FileNotFoundException("", path, ex);
 					}
-					TextureBrush tb = new TextureBrush(img);
+					TextureBrush tb;
+					using (img)
+					{
+						tb = new TextureBrush(img);
+					}
 					// Align and Stretch both use Clamp, so the image is drawn once and not
 					// repeated. ImageAlign is not read here.
 					switch (_textureFill.ImageMode)
