@@ -143,10 +143,10 @@ namespace Telerik.ChartConverters
 				string chartStrWidths = (string)value;
 				// Items are separated by ';', not ',', so that a decimal comma inside a number
 				// does not split it. "0.5;1;2" gives {0.5, 1, 2}.
-				string[] items = chartStrWidths.Split(';');
+				string[] items = chartStrWidths.Length == 0 ? new string[0] : chartStrWidths.Split(';');
 				double[] widths = new double[items.Length];
 				for (int i = 0; i < items.Length; i++)
-					widths[i] = Double.Parse(items[i]);
+					widths[i] = Double.Parse(items[i], culture);
 				return widths;
 			}
 			return base.ConvertFrom(context, culture, value);
@@ -161,8 +161,8 @@ namespace Telerik.ChartConverters
 				// Conversion to string
 				if (context == null)
 				{
-					// Without a context, a value that is not a double[] gives "", and ToString()
-					// uses the current culture, not the culture argument.
+					// Without a context, a value that is not a double[] gives "". Numbers are
+					// formatted with the culture argument, which ConvertFrom also parses with.
 					if (value is double[])
 					{
 						double[] separators = (double[])value;
@@ -173,7 +173,7 @@ namespace Telerik.ChartConverters
 							double d = (double)par;
 							// Each number is followed by ';' and the last separator is trimmed:
 							// {1, 2.5} gives "1;2.5".
-							result +=  (d).ToString()  + ';';
+							result +=  (d).ToString(culture)  + ';';
 						}
 
 						return result.TrimEnd(';');
