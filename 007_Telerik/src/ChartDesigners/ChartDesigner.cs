@@ -190,9 +190,8 @@ namespace Telerik.ChartDesigners
             if (disposing)
             {
                 File.Delete(tempFileName);
-                GC.Collect();
             }
-            
+            base.Dispose(disposing);
         }
 
 
