@@ -95,7 +95,7 @@ namespace Telerik.Charting
 		/// <summary>
 		/// Specifies the width of the border.
 		/// </summary>
-		[DefaultValue(0)]
+		[DefaultValue(1)]
 		public new int BorderWidth
 		{
 			get { return base.BorderWidth; }
