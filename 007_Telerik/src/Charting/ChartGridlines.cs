@@ -286,6 +286,7 @@ namespace Telerik.Charting
 				value = Tools.ParseAttribute(node, "layoutstyle", typeof(ChartGridlineLayoutStyle));
 				if(value != null)
 				{
+					this.m_layoutStyle = (ChartGridlineLayoutStyle)value;
 					this.HorizontalGridlines.LayoutStyle = (ChartGridlineLayoutStyle)value;
 					this.VerticalGridlines.LayoutStyle =  (ChartGridlineLayoutStyle)value;
 				}
