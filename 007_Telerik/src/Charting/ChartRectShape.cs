@@ -322,9 +322,10 @@ namespace Telerik.Charting
 		{
 			using (GraphicsPath gp = GetGraphicsPath())
 			{
-				// Graphics.Clip returns a copy of the region, so this Intersect does not narrow
-				// the clip on the Graphics.
-				graphics.Clip.Intersect(gp);
+				// The current state is saved so the caller's clip can be restored afterwards,
+				// then the clip on the Graphics is narrowed to the shape's path.
+				GraphicsState state = graphics.Save();
+				graphics.SetClip(gp, CombineMode.Intersect);
 
 				// Image fill takes precedence over the other fill styles. Every other combination
 				// goes through the brush fill.
@@ -335,10 +336,10 @@ namespace Telerik.Charting
 				else
 					DrawRoundRect(gp);
 
-				// The border is drawn after the fill so it paints over the fill's edge. ResetClip
-				// then clears the clip completely, including any clip the caller set before.
+				// The border is drawn after the fill so it paints over the fill's edge. The
+				// caller's clip is then restored.
 				DrawBorder();
-				graphics.ResetClip();
+				graphics.Restore(state);
 			}
 		}
 
