@@ -64,7 +64,7 @@ namespace Telerik.Charting
 		{
 			foreach ( ChartSeriesItem csi in chartSeriesItems )
 			{
-				List.Add( csi );
+				Add( csi );
 			}
 		}
 
