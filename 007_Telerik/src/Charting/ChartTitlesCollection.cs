@@ -90,9 +90,10 @@ namespace Telerik.Charting
 		internal int GetSeriesCount(ChartSeriesType seriesType)
 		{
 			int s = 0;
-			foreach(ChartSeries series in this)
+			foreach(object o in this)
 			{
-				if (series.Type == seriesType)
+				ChartSeries series = o as ChartSeries;
+				if (series != null && series.Type == seriesType)
 				{
 					s++;
 				}
