@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Xml;
 
 namespace Telerik.Charting.Styles
@@ -259,7 +260,7 @@ namespace Telerik.Charting.Styles
             // style=Bold", which ConvertFromString reads back.
             FontConverter fontConverter = new FontConverter();
             xmlElement.SetAttribute("DefaultItemFont", fontConverter.ConvertToString(DefaultItemFont));
-            xmlElement.SetAttribute("LabelRotationAngle", LabelRotationAngle.ToString());
+            xmlElement.SetAttribute("LabelRotationAngle", LabelRotationAngle.ToString(CultureInfo.InvariantCulture));
 
             xmlElement.SetAttribute("PenStyle", PenStyle.ToString());
         }
@@ -302,9 +303,13 @@ namespace Telerik.Charting.Styles
             {
 
             }
-            // The angle is written and parsed with the current culture, so 22.5 saved as "22,5"
-            // under a comma-decimal culture must be read under that culture.
-            LabelRotationAngle = Double.Parse(xmlElement.GetAttribute("LabelRotationAngle"));
+            // The angle is written with the invariant culture. Older styles written with the
+            // current culture, such as "22,5", are still read under the current culture.
+            string angleText = xmlElement.GetAttribute("LabelRotationAngle");
+            double angle;
+            if (!Double.TryParse(angleText, NumberStyles.Float, CultureInfo.InvariantCulture, out angle))
+                angle = Double.Parse(angleText);
+            LabelRotationAngle = angle;
             try
             {
                 PenStyle = (ChartLinesPenStyle) Enum.Parse(typeof(ChartLinesPenStyle), xmlElement.GetAttribute("PenStyle"), true);
