@@ -155,7 +155,7 @@ namespace Telerik.Charting
 				string str = (string)value;
 
 				// break the string into substrings
-				string[] strValues = str.Split(';');
+				string[] strValues = str.Length == 0 ? new string[0] : str.Split(';');
 
 				// create an array of doubles (one for each substring)
 				double[] Values = new double[strValues.Length];
@@ -163,7 +163,7 @@ namespace Telerik.Charting
 				// for each substring, parse it into a double
 				for (int i = 0; i < strValues.Length; i++)
 				{
-					Values[i] = Double.Parse(strValues[i]);
+					Values[i] = Double.Parse(strValues[i], culture);
 				}
 
 				// return the parsed values
@@ -186,8 +186,8 @@ namespace Telerik.Charting
 		{
 			if (destinationType == typeof(string))
 			{
-				// With no context (code serialization), a double[] is formatted with the current
-				// culture and anything else becomes "".
+				// With no context (code serialization), a double[] is formatted with the culture
+				// argument and anything else becomes "".
 				if (context == null)//If no context, make sure the serializer can serialize this!
 				{
 					if (value is double[])
@@ -197,7 +197,7 @@ namespace Telerik.Charting
 
 						foreach (double item in arrayValue)
 						{
-							strValue += item.ToString() + ";";
+							strValue += item.ToString(culture) + ";";
 						}
 
 						// Every item is followed by ';', so the last one is trimmed off. {1, 2.5}
@@ -403,8 +403,8 @@ namespace Telerik.Charting
 				try
 				{
 					// This is an unboxing cast, so it succeeds only for a boxed Unit. A string is
-					// parsed with the Unit constructor. Any other type, such as an int or a
-					// double, returns an empty Unit.
+					// parsed with the Unit constructor; an int or a double becomes that many
+					// pixels. Any other type returns an empty Unit.
 					theUnit = (Unit)value;
 				}
 				catch
@@ -412,6 +412,14 @@ namespace Telerik.Charting
 					if (value is string)
 					{
 						theUnit = new Unit((string)value);
+					}
+					else if (value is int)
+					{
+						theUnit = new Unit((int)value);
+					}
+					else if (value is double)
+					{
+						theUnit = new Unit((double)value);
 					}
 				}
 				return theUnit;
