@@ -158,8 +158,8 @@ namespace Telerik.Charting
 			string s = value.Substring(0, numEnd + 1);
 			try
 			{
-				// Pixel values parse as an int, so "2.5px" fails. Parse failures are swallowed,
-				// leaving a value of 0 with the parsed type.
+				// Pixel values parse as an int, so "2.5px" fails. Parse failures are passed on
+				// to the caller.
 				if (this._type == UnitType.Pixel)
 					this._value = (int) new Int32Converter().ConvertFromString(null, culture, s);
 				else
@@ -167,6 +167,7 @@ namespace Telerik.Charting
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
