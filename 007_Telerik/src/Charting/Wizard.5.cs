@@ -122,7 +122,8 @@ namespace Telerik.Charting
 			// The form is reset for the current series type before the item check, so the options
 			// are refreshed even when no item is selected.
 			this.SeriesFormOptions();
-			this.DataBoundSeriesOption(this.BaseChart.Chart.Series[this.lbSeries.SelectedIndex].Type);
+			if(this.lbSeries.SelectedIndex>=0)
+				this.DataBoundSeriesOption(this.BaseChart.Chart.Series[this.lbSeries.SelectedIndex].Type);
 
 			if((this.lbSeriesData.SelectedIndex>=0)&&(this.lbSeries.SelectedIndex>=0))
 			{
@@ -442,8 +443,11 @@ namespace Telerik.Charting
 			this.cbDataYAxis2Auto.Checked=this.BaseChart.Chart.YAxis2.AutoScale;
 
 			// These handlers are attached only after the checkboxes are set, so loading the values
-			// does not write them back. Each call adds another subscription, and DefineDataAxis is
-			// called from the CheckedChanged handlers themselves.
+			// does not write them back. Each call first removes any earlier subscription, because
+			// DefineDataAxis is called from the CheckedChanged handlers themselves.
+			this.cbDataXAxisAuto.CheckedChanged-=new EventHandler(cbDataXAxisAuto_CheckedChanged);
+			this.cbDataYAxisAuto.CheckedChanged-=new EventHandler(cbDataYAxisAuto_CheckedChanged);
+			this.cbDataYAxis2Auto.CheckedChanged-=new EventHandler(cbDataYAxis2Auto_CheckedChanged);
 			this.cbDataXAxisAuto.CheckedChanged+=new EventHandler(cbDataXAxisAuto_CheckedChanged);
 			this.cbDataYAxisAuto.CheckedChanged+=new EventHandler(cbDataYAxisAuto_CheckedChanged);
 			this.cbDataYAxis2Auto.CheckedChanged+=new EventHandler(cbDataYAxis2Auto_CheckedChanged);
