@@ -536,7 +536,8 @@ namespace Telerik.Charting
 
 		private void cbLegendHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			SetNewValue(typeof(ChartRectShape), "HatchStyle", BaseChart.Chart.Legend.Background, cbLegendHatchStyle.SelectedIndex);
+			SetNewValueByName(typeof(ChartRectShape), typeof(System.Drawing.Drawing2D.HatchStyle), 
+				BaseChart.Chart.Legend.Background, cbLegendHatchStyle.SelectedItem.ToString());
 		}
 
 		private void btnLegendImageBrowse_Click(object sender, System.EventArgs e)
