@@ -189,6 +189,7 @@ namespace Telerik.Charting
             cbElementsSeriesCornerTopLeft.SelectedIndex = (int)BaseChart.Chart.Series[index].Appearance.Corners.TopLeft;
             cbElementsSeriesLegend.SelectedIndex = (int)BaseChart.Chart.Series[index].LegendDisplayMode;
             cbElementsSeriesOrientation.SelectedIndex = (int)BaseChart.Chart.SeriesOrientation;
+            cbElementsSeriesPointMark.SelectedIndex = (int)BaseChart.Chart.Series[index].PointMark;
             tbElementsSeriesBubbleSize.Text = BaseChart.Chart.Series[index].BubbleSize.ToString();
             tbElementsSeriesLabelsDistance.Text = BaseChart.Chart.Series[index].LabelAppearance.Distance.ToString();
             tbElementsSeriesLabelsRotation.Text = BaseChart.Chart.Series[index].LabelAppearance.RotationAngle.ToString();
