@@ -1658,8 +1658,8 @@ namespace Telerik.WebControls
                         }
                         itemIndex++;
                     }
+                    i++;
                 }
-                i++;
             }
             i = 0;
 
@@ -2314,7 +2314,7 @@ namespace Telerik.WebControls
                     points[i].Y = _xAxis.GetY(item.XValue);
                 }
                 label = series.GetItemLabel(item);
-                if (lineType != 2 || i % 3 == 0)
+                if (lineType != 1 || i % 3 == 0)
                 {
                     series.CreateLabel1(label, GetPointMarkRectangle(Point.Ceiling(points[i]), series, item), LabelFlipMode.None);
                 }
@@ -2337,7 +2337,15 @@ namespace Telerik.WebControls
                         break;
 
                     case 1:
-                        graphic.DrawBeziers(pen, points);
+                        {
+                            // DrawBeziers needs 3n+1 points, so only the longest such prefix is drawn.
+                            PointF[] bezierPoints = new PointF[points.Length - (points.Length - 1) % 3];
+                            if (bezierPoints.Length >= 4)
+                            {
+                                Array.Copy(points, bezierPoints, bezierPoints.Length);
+                                graphic.DrawBeziers(pen, bezierPoints);
+                            }
+                        }
                         break;
 
                     case 2:
@@ -3248,11 +3256,10 @@ namespace Telerik.WebControls
             // The graphics object is first bound to the fresh bitmap. For EMF output it is
             // replaced below by one bound to the metafile.
             graphic = Graphics.FromImage(_bitmap);
-            // A metafile file left by a previous draw is released and deleted before a new one is
-            // created.
+            // A metafile file left by a previous draw, already released when Draw replaced the
+            // bitmap, is deleted before a new one is created.
             if (System.IO.File.Exists(tempImagePath))
             {
-                _bitmap.Dispose();
                 System.IO.File.Delete(tempImagePath);
             }
             #region EMF
