@@ -198,9 +198,9 @@ namespace Telerik.WebControls
                             p.X = (int)rectangle.Left;
                             break;
                         case ChartTextDirection.Right:
-                            // The offset is added here and again below, so a Right label aligned
-                            // left moves by twice HSpacing.
-                            p.X = (int)(rectangle.Left + m_hOffset + size.Height);
+                            // Rotating by 90 degrees puts the text to the left of the anchor, so
+                            // the anchor sits size.Height right of the left edge.
+                            p.X = (int)(rectangle.Left + size.Height);
                             break;
                     }
 					p.X += m_hOffset;
@@ -228,15 +228,14 @@ namespace Telerik.WebControls
                     switch (m_textDirection)
                     {
                         case ChartTextDirection.Right:
-                            // HSpacing is subtracted in both this case and the shared step below,
-                            // so every Right alignment moves by twice the spacing.
-                            p.X = (int)(rectangle.Right - m_hOffset);
+                            // HSpacing is subtracted once, in the shared step below.
+                            p.X = (int)(rectangle.Right);
                             break;
                         case ChartTextDirection.Left:
-                            p.X = (int)(rectangle.Right - size.Height - m_hOffset);
+                            p.X = (int)(rectangle.Right - size.Height);
                             break;
                         case ChartTextDirection.Normal:
-                            p.X = (int)(rectangle.Right - size.Width - m_hOffset);
+                            p.X = (int)(rectangle.Right - size.Width);
                             break;
                     }
 					// For right alignment a positive spacing moves the label left, away from the
