@@ -452,8 +452,8 @@ namespace Telerik.WebControls
 					// m_hideEndItems says.
 					if (n != 0 && n!= m_items.Count-1)
 					{
-						ax2 = this.axisPoint1.X - this.m_markLength;
-						graphics.DrawLine(tempPen, ax2, (int)ax1, this.axisPoint1.X, (int)ax1);
+						if (this.axisPoint1.X - this.m_markLength < ax2) ax2 = this.axisPoint1.X - this.m_markLength;
+						graphics.DrawLine(tempPen, this.axisPoint1.X - this.m_markLength, (int)ax1, this.axisPoint1.X, (int)ax1);
 					}
 				}
 				ax1 += labHeight;
