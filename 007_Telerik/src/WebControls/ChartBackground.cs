@@ -67,7 +67,7 @@ namespace Telerik.WebControls
 			set { base.FillStyle = value; }
 		}
 
-		[DefaultValue(0)]
+		[DefaultValue(1)]
 		public new int BorderWidth
 		{
 			get { return base.BorderWidth; }
