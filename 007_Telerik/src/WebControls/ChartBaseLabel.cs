@@ -350,8 +350,8 @@ namespace Telerik.WebControls
 			this.m_background.Rect = rcShape;
             bool hasBackground = IsBackgroundNotEmpty();
             
-            // Only a shadow with a background needs chart to be set. The shadow drawn when there
-            // is no background uses chart.parent with no null check.
+            // A shadow, with or without a background, needs chart to be set; without it no
+            // shadow is drawn.
             if (chart != null)
             {
                 if (_shadowDistance > 0)
@@ -367,7 +367,7 @@ namespace Telerik.WebControls
             // background shape.
             if (!hasBackground)
             {
-                if (this._shadowDistance > 0)
+                if (this._shadowDistance > 0 && chart != null)
                 {
                     if (_shadowPosition != Shadow.ShadowPositions.Behind)
                     {
@@ -397,8 +397,8 @@ namespace Telerik.WebControls
 		}
 
 		/// <summary>
-		/// This overload has no rotation. It also never assigns Background.Rect before
-		/// GetGraphicsPath, unlike the other overloads.
+		/// This overload has no rotation. It assigns Background.Rect before
+		/// GetGraphicsPath, like the other overloads.
 		/// </summary>
 		internal void DrawRotatedFromUpperLeft(Graphics graphic, Point pos)
 		{
@@ -420,6 +420,7 @@ namespace Telerik.WebControls
 			rcShape.Height += m_verPadding * 2;
 
 			this.m_background.chart = chart;
+			this.m_background.Rect = rcShape;
             bool hasBackground = this.IsBackgroundNotEmpty();
             
             if (chart != null)
@@ -437,7 +438,7 @@ namespace Telerik.WebControls
 
             if (!hasBackground)
             {
-                if (this._shadowDistance > 0)
+                if (this._shadowDistance > 0 && chart != null)
                 {                    
                     GraphicsPath tmpPath = new GraphicsPath();
                     StringFormat stringFormat = new StringFormat();
@@ -754,7 +755,7 @@ namespace Telerik.WebControls
 			m_pos.X -= 1;
             if (!hasBackground)
             {
-                if (this._shadowDistance > 0)
+                if (this._shadowDistance > 0 && chart != null)
                 {                    
                     GraphicsPath tmpPath = new GraphicsPath();
                     StringFormat stringFormat = new StringFormat();
