@@ -382,6 +382,7 @@ namespace Telerik.WebControls
 						throw new FileNotFoundException("",imageFile,ex);
 					}
 					TextureBrush tbr = new TextureBrush(image);
+					image.Dispose();
 					switch (_textureFill.ImageMode)
 					{
 						// Align and Stretch both use Clamp, so one untiled copy of the image is
