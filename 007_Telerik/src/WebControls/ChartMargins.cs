@@ -22,7 +22,7 @@ namespace Telerik.WebControls
 		/// </summary>
 		[
 		 NotifyParentProperty(true),
-		 DefaultValue(typeof(Unit),"8%"),
+		 DefaultValue(typeof(Unit),"10%"),
 		 PersistenceMode(PersistenceMode.Attribute),
 		 Browsable(true),
 		 Description("Left margin.")
@@ -90,7 +90,7 @@ namespace Telerik.WebControls
 		/// </summary>
 		[
 		 NotifyParentProperty(true),
-		 DefaultValue(typeof(Unit), "8%"),
+		 DefaultValue(typeof(Unit), "12%"),
 		 Browsable(true),
 		 PersistenceMode(PersistenceMode.Attribute),
 		 Description("Bottom margin.")
