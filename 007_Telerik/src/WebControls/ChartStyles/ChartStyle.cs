@@ -272,13 +272,10 @@ namespace Telerik.WebControls.ChartStyles
             XAxis = new AxisXStyle(chart.XAxis);
             YAxis = new AxisYStyle(chart.YAxis);
             Table = new TableStyle(chart.DataTable);
-            // Pie charts style the items of the first series; a pie chart with no series leaves
-            // Elements null.
-            if (chart.DefaultType == ChartSeriesType.Pie)
-            {
-                if (chart.Series.Count > 0)
-                    Elements = new ChartElementStyleCollection(chart.Series[0].Items);
-            }
+            // Pie charts style the items of the first series; a pie chart with no series styles
+            // its (empty) series collection, which still carries the chart's palette.
+            if (chart.DefaultType == ChartSeriesType.Pie && chart.Series.Count > 0)
+                Elements = new ChartElementStyleCollection(chart.Series[0].Items);
             else
                 Elements = new ChartElementStyleCollection(chart.Series);
 
