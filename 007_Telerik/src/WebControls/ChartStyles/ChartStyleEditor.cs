@@ -57,6 +57,11 @@ namespace Telerik.WebControls.ChartStyles
             // if the service has been defined
             if (editorService != null)
             {
+                // show the current value as the selection without closing the drop-down
+                columnsListing.SelectedIndexChanged -= new System.EventHandler(this.columnsListing_SelectedIndexChanged);
+                columnsListing.SelectedIndex = value == null ? -1 : columnsListing.Items.IndexOf(value.ToString());
+                columnsListing.SelectedIndexChanged += new System.EventHandler(this.columnsListing_SelectedIndexChanged);
+
                 // call it for the ListBox and set its value
                 editorService.DropDownControl(columnsListing);
 
