@@ -514,7 +514,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void btnSeriesDown_Click(object sender, System.EventArgs e)
 		{
-			if(this.lbSeries.SelectedIndex < this.lbSeries.Items.Count - 1)
+			if(this.lbSeries.SelectedIndex >= 0 && this.lbSeries.SelectedIndex < this.lbSeries.Items.Count - 1)
 			{
 				ChartSeries	itemToMove = this.BaseChart.Series[this.lbSeries.SelectedIndex];
 				ChartSeries	moveTo = this.BaseChart.Series[this.lbSeries.SelectedIndex + 1];
