@@ -62,9 +62,9 @@ namespace Telerik.WebControls
 
 				editorService.DropDownControl(this.columnsListing);
 				// If the list closes without a selection, the incoming value is returned
-				// unchanged.
+				// unchanged; "(None)" gives an empty Palette.
 				if (columnsListing.SelectedItem != null)
-					value = columnsListing.SelectedItem;
+					value = (columnsListing.SelectedIndex == 0) ? string.Empty : columnsListing.SelectedItem;
 			}
 
 			return value;

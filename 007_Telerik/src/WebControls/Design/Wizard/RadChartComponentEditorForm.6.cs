@@ -740,7 +740,7 @@ namespace Telerik.WebControls.Design.Wizard
 			// list in step without applying the palette a second time.
 			this.lbSeriesPalette.SelectedIndexChanged -= new EventHandler(this.lbSeriesPalette_SelectedIndexChanged);
 
-			this.lbSeriesPalette.SelectedItem = this.BaseChart.Palette;
+			this.lbSeriesPalette.SelectedItem = (this.BaseChart.Palette == string.Empty) ? "(None)" : this.BaseChart.Palette;
 
 			#region "Default Options"
 
@@ -771,8 +771,8 @@ namespace Telerik.WebControls.Design.Wizard
 		{
 			try
 			{
-				// The selected text is stored as is, including "(None)".
-				this.SetNewValue(typeof(RadChart), "Palette", this.BaseChart, (string) this.lbSeriesPalette.SelectedItem.ToString());
+				// The selected palette name is stored; "(None)" (item 0) is stored as an empty Palette.
+				this.SetNewValue(typeof(RadChart), "Palette", this.BaseChart, (this.lbSeriesPalette.SelectedIndex == 0) ? string.Empty : (string) this.lbSeriesPalette.SelectedItem.ToString());
 				this.drawPreview();
 			}
 			catch(Exception ex)
