@@ -37,7 +37,10 @@ namespace Telerik.WebControls.Design.Wizard
                 // the item just edited.
                 int i = lbDataXAxisItems.SelectedIndex;
                 tbDataXAxisLabel_Leave(sender, e);
-                lbDataXAxisItems.SelectedIndex = i < (lbDataXAxisItems.Items.Count - 1) ? i + 1 : 0;
+                if (lbDataXAxisItems.Items.Count > 0)
+                {
+                    lbDataXAxisItems.SelectedIndex = i < (lbDataXAxisItems.Items.Count - 1) ? i + 1 : 0;
+                }
                 // The label box is not updated in this method, so SelectAll acts on whatever text
                 // it holds at that point.
                 tbDataXAxisLabel.SelectAll();
