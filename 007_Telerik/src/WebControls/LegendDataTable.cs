@@ -799,9 +799,13 @@ namespace Telerik.WebControls
 									// is split evenly over the n - 1 value columns and floored.
 									// Example: TableWidth 300, sizes[0] 60, 4 columns, border 1,
 									// padding 1 gives (300 - 73) / 3 = 75.67, floored to 75.
-									// Heights follow the same rule with row 0 as the fixed row.
+									// Heights follow the same rule with row 0 as the fixed row: the
+									// header row keeps the height of its tallest label.
 									sizes[j] = (float)Math.Floor((double)((TableWidth - (sizes[0] + (BorderWidth) * (sizes.Length + 1) + HorisontalPadding * (2 * (sizes.Length)))) / (sizes.Length - 1)));
-									heights[i] = (float)Math.Floor((double)((TableHeight - (heights[0] + (BorderWidth) * (heights.Length + 1) + VerticalPadding * (2 * (heights.Length)))) / (heights.Length - 1)));
+									if (i == 0)
+										heights[0] = Math.Max(heights[0], (float)Math.Ceiling(MyGraphic.MeasureString(((object[])Data[0])[j].ToString(), Font).Height));
+									else
+										heights[i] = (float)Math.Floor((double)((TableHeight - (heights[0] + (BorderWidth) * (heights.Length + 1) + VerticalPadding * (2 * (heights.Length)))) / (heights.Length - 1)));
 									break;
 								case TableRenderType.PlotAreaRelative:
 									Rectangle r = Chart.PlotArea.Rect;
