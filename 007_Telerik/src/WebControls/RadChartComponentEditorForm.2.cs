@@ -432,7 +432,8 @@ namespace Telerik.WebControls {
 			SeriesFormOptions();
 			// Editor enablement is refreshed even when no point is selected, so the point boxes
 			// turn off.
-			DataBoundSeriesOption(BaseChart.Series[lbSeries.SelectedIndex].Type);
+			if (lbSeries.SelectedIndex >= 0)
+				DataBoundSeriesOption(BaseChart.Series[lbSeries.SelectedIndex].Type);
 			if (lbSeriesData.SelectedIndex >= 0 && lbSeries.SelectedIndex >= 0)
 			{
 				try
@@ -651,7 +652,7 @@ namespace Telerik.WebControls {
 
 		private void btnSeriesDown_Click(object sender, System.EventArgs e)
 		{
-			if (lbSeries.SelectedIndex < lbSeries.Items.Count - 1)
+			if ((lbSeries.SelectedIndex >= 0) && (lbSeries.SelectedIndex < lbSeries.Items.Count - 1))
 			{
 				ChartSeries itemA = BaseChart.Series[lbSeries.SelectedIndex];
 				ChartSeries itemB = BaseChart.Series[lbSeries.SelectedIndex + 1];
