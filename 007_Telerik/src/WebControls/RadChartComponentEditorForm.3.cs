@@ -39,8 +39,11 @@ namespace Telerik.WebControls
 			cbDataYAxisAuto.Checked = BaseChart.YAxis.AutoScale;
 			cbDataYAxis2Auto.Checked = BaseChart.YAxis2.AutoScale;
 			// The handlers are attached after the check boxes are set, so loading the values does
-			// not raise a change. This method is also called from those handlers, so each call
-			// attaches another copy.
+			// not raise a change. This method is also called from those handlers, so each handler
+			// is detached before it is attached and only one copy stays.
+			cbDataXAxisAuto.CheckedChanged -=new EventHandler(cbDataXAxisAuto_CheckedChanged);
+			cbDataYAxisAuto.CheckedChanged -=new EventHandler(cbDataYAxisAuto_CheckedChanged);
+			cbDataYAxis2Auto.CheckedChanged -=new EventHandler(cbDataYAxis2Auto_CheckedChanged);
 			cbDataXAxisAuto.CheckedChanged +=new EventHandler(cbDataXAxisAuto_CheckedChanged);
 			cbDataYAxisAuto.CheckedChanged +=new EventHandler(cbDataYAxisAuto_CheckedChanged);
 			cbDataYAxis2Auto.CheckedChanged +=new EventHandler(cbDataYAxis2Auto_CheckedChanged);
@@ -307,9 +310,9 @@ namespace Telerik.WebControls
 		}
 		private void btnDataXAxisItemDown_Click(object sender, System.EventArgs e)
 		{
-			// With no selection the index is -1, which passes this check whenever the list is not
-			// empty, so the swap then reads item -1.
-			if(lbDataXAxisItems.SelectedIndex < lbDataXAxisItems.Items.Count - 1)
+			// With no selection the index is -1, and the last item has nothing below it, so both
+			// are skipped.
+			if(lbDataXAxisItems.SelectedIndex >= 0 && lbDataXAxisItems.SelectedIndex < lbDataXAxisItems.Items.Count - 1)
 			{
 				ChartAxisItem selItem = BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex];
 				ChartAxisItem downItem = BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex + 1];
@@ -347,6 +350,7 @@ namespace Telerik.WebControls
 			{
 				// Without a labels column the items are cleared and the range is applied again
 				// from the text boxes, which calls FillXAxisItems again.
+				SetNewValue(typeof(ChartXAxis), "DataLabelsColumn", BaseChart.XAxis, string.Empty);
 				BaseChart.XAxis.Items.Clear();
 				gbDataXAxisManual.Enabled = true;
 				gbDataXAxisAuto.Enabled = true;
