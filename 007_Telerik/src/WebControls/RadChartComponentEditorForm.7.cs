@@ -539,9 +539,10 @@ namespace Telerik.WebControls
             btnElementsSeriesLabelsColor.BackColor = BaseChart.Series[index].LabelAppearance.TextColor;
             btnElementsSeriesPointColor.BackColor = BaseChart.Series[index].PointColor;
             cbxElementsSeriesLabelsShow.Checked = BaseChart.Series[index].LabelAppearance.Visible;
-            // Label alignment values are single-bit flags, so log base 2 turns a flag into a small
-            // number; for example TopRight (4) gives 2 and MiddleLeft (16) gives 4.
-            cbElementsSeriesLabelsAlign.SelectedIndex = Convert.ToInt32(Math.Log((int)BaseChart.Series[index].LabelAppearance.Alignment, 2.0));
+            cbElementsSeriesPointMark.SelectedIndex = (int)BaseChart.Series[index].PointMark;
+            // Label alignment values are single-bit flags that are not contiguous, so the combo
+            // position is the flag's position in Enum.GetValues, matching the change handler.
+            cbElementsSeriesLabelsAlign.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(ContentAlignment)), (ContentAlignment)(int)BaseChart.Series[index].LabelAppearance.Alignment);
             SeriesTypeOptions(index);
         }
 
