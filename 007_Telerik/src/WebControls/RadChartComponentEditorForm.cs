@@ -528,15 +528,15 @@ namespace Telerik.WebControls
         }
 
         /// <summary>
-        /// Reset reloads the snapshot, then fills every control and redraws the previews again, so
+        /// Reset reloads the snapshot, then redraws the previews and fills every control again, so
         /// the form matches the reverted chart.
         /// </summary>
         private void btnReset_Click(object sender, System.EventArgs e)
         {
             BaseChart.LoadXml(this.tempChart.GetXml());
             BaseChart.ShadowDistance = _initialShadowDistance;
-            this.SetValues();
             this.drawPreview();
+            this.SetValues();
             BaseChart.designer.UpdateGraphics();
         }
 
@@ -664,7 +664,7 @@ namespace Telerik.WebControls
                 }
                 catch (Exception)
                 {
-                    IDataSourceDesigner dataSourceDesigner = GetDataSourceDesigner(ds);
+                    IDataSourceDesigner dataSourceDesigner = GetDataSourceDesigner(ds as IComponent);
 
                     string[] viewNames = dataSourceDesigner.GetViewNames();
                     if (viewNames.Length > 0)
