@@ -256,7 +256,15 @@ namespace Telerik.Charting
                         throw new FileNotFoundException("", imagePath, e);
                     }
 
-                    TextureBrush brush = new TextureBrush(image);
+                    TextureBrush brush;
+                    try
+                    {
+                        brush = new TextureBrush(image);
+                    }
+                    finally
+                    {
+                        image.Dispose();
+                    }
                     switch (_textureFill.ImageMode)
                     {
                         // Align and Stretch both clamp. The brush itself does no scaling, so the
