@@ -154,7 +154,7 @@ namespace Sites.Tests
         [InlineData("vb/Programming/AddingSeries/DefaultVB.aspx", "RadChart1", "", "btnAddEmployee=Add employee", "txtBoxSalary1=900", "txtBoxSalary2=1000", "txtBoxSalary3=1100")]
         [InlineData("vb/Programming/AddingSeries/DefaultVB.aspx", "RadChart1", "", "btnAddEmployee=Add employee", "txtBoxMinSalary=abc")]
         [InlineData("cs/DatabaseBinding/DefaultCS.aspx", "RadChart1", "", "dropDownYears=2005")]
-        [InlineData("vb/Programming/DatabaseBinding/DefaultVB.aspx", "RadChart2", "", "dropDownCategory=Services")]
+        [InlineData("vb/Programming/DatabaseBinding/DefaultVB.aspx", "RadChart2", "", "dropDownCategory=3")]
         [InlineData("cs/DrillDown/DefaultCS.aspx", "RadChart1", "Quarter4", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,1,-1")]
         [InlineData("vb/Functionality/DrillDown/DefaultVB.aspx", "RadChart1", "Quarter4", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,2,-1")]
         [InlineData("cs/DrillDown2/DefaultCS.aspx", "RadChart1", "", "__EVENTTARGET=RadChart1", "__EVENTARGUMENT=0,2,-1")]

@@ -38,7 +38,7 @@ namespace Telerik.ChartExamplesVB.Programming.DatabaseBinding
 			dropDownCategory.Items.Clear();
 			foreach (DataRow dr in ds.Tables[0].Rows)
 				if (dr["name"] != null)
-					dropDownCategory.Items.Add(dr["name"].ToString());
+					dropDownCategory.Items.Add(new ListItem(dr["name"].ToString(), dr["ID"].ToString()));
 		}
 
 		private void InitDropDownYear(OleDbConnection dbCon)
@@ -117,18 +117,14 @@ namespace Telerik.ChartExamplesVB.Programming.DatabaseBinding
 			// Previous items are removed so changing the year replaces the slices instead of
 			// adding to them.
 			cs.Clear();
-			int categoryIndex = 0;
 			foreach (DataRow dr in ds.Tables[0].Rows)
 			{
 				if (dr["Sum"] != null)
 				{
 					ChartSeriesItem csi = new ChartSeriesItem();
 					csi.YValue = Convert.ToDouble(dr["Sum"]);
-					// The Nth sum row is named after the Nth category in the list. That pairing
-					// holds only while the Category table lists rows in ID order and every
-					// category has data for the year, since rows come out ordered by C.ID.
-					csi.Name = dropDownCategory.Items[categoryIndex].Text;
-					categoryIndex++;
+					// Each sum row is named after the category list item whose value is its ID.
+					csi.Name = dropDownCategory.Items.FindByValue(dr["ID"].ToString()).Text;
 					csi.Appearance.BorderColor = Color.Black;
 					cs.Items.Add(csi);
 				}
@@ -146,9 +142,8 @@ namespace Telerik.ChartExamplesVB.Programming.DatabaseBinding
 			string query = "SELECT SC.Id, SC.Name, D.Year, D.Value FROM " + 
 				"(Category AS C INNER JOIN Subcategory AS SC ON C.Id=SC.Category_id) INNER JOIN " + 
 				"Data AS D ON SC.ID=D.SubCategory_Id WHERE C.ID={0} ORDER BY C.ID, SC.ID, Year;";
-			// The list index is taken as the category ID, which requires IDs 1..N in list order;
-			// for example, the third item (index 2) queries C.ID=3.
-			query = String.Format(query, dropDownCategory.SelectedIndex + 1);
+			// The category ID is the value stored with the selected list item.
+			query = String.Format(query, Convert.ToInt32(dropDownCategory.SelectedItem.Value));
 			OleDbDataAdapter da = new OleDbDataAdapter(query, dbCon);
 			DataSet ds = new DataSet();
 			da.Fill(ds);
