@@ -250,6 +250,50 @@ public class DesignTests
         Assert.Contains(host.Container.Components.OfType<DataSources.SqlDataSource>(), s => s.ID == "Sales");
     }
 
+    static Exception Try(Action step)
+    {
+        try { step(); return null; }
+        catch (Exception e) { return e; }
+    }
+
+    [Fact]
+    public void ChoosingAnotherSeriesShowsAndKeepsItsLabelAlignment()
+    {
+        chart.Series[1].LabelAppearance.Alignment = ContentAlignment.BottomRight;
+        Exception error = null;
+        object shown = null;
+        Edit(f =>
+        {
+            error = Try(() => f.cbElementsSeriesSelect.SelectedIndex = 1);
+            shown = f.cbElementsSeriesLabelsAlign.SelectedItem;
+            f.btnOK.PerformClick();
+        });
+        Assert.Null(error);
+        Assert.Equal("BottomRight", shown);
+        Assert.Equal(ContentAlignment.BottomRight, chart.Series[1].LabelAppearance.Alignment);
+    }
+
+    [Fact]
+    public void ReturnInTheAxisLabelBoxWithNoAxisItemsKeepsTheFormWorking()
+    {
+        Exception error = null;
+        Edit(f =>
+        {
+            f.cbDataXAxisAuto.Checked = false;
+            f.lbDataXAxisItems.Items.Clear();
+            error = Try(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.tbDataXAxisLabel, new object[] { new KeyEventArgs(Keys.Return) }));
+            f.btnOK.PerformClick();
+        });
+        Assert.Null(error);
+    }
+
+    [Fact]
+    public void HatchStylePickedForTheLegendIsTheOneStored()
+    {
+        Edit(f => { f.cbLegendHatchStyle.SelectedItem = "Vertical"; f.btnOK.PerformClick(); });
+        Assert.Equal(System.Drawing.Drawing2D.HatchStyle.Vertical, chart.Legend.Background.HatchStyle);
+    }
+
     [Fact]
     public void DesignTimeHtmlShowsTheErrorWhenTheChartCannotBeDrawn()
     {

@@ -21,7 +21,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeriesData.SelectedIndex;
 				this.tbDataSeriesItemX_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemX.SelectAll();
 			}
 		}
@@ -60,7 +61,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeriesData.SelectedIndex;
 				this.tbDataSeriesItemY_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemY.SelectAll();
 			}
 		}
@@ -94,7 +96,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeriesData.SelectedIndex;
 				this.tbDataSeriesItemX2_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemX.SelectAll();
 			}
 		}
@@ -129,7 +132,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeriesData.SelectedIndex;
 				this.tbDataSeriesItemY2_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemX.SelectAll();
 			}
 		}
@@ -247,7 +251,7 @@ namespace Telerik.WebControls.Design.Wizard
 		private void tbSerieName_Leave(object sender, System.EventArgs e)
 		{
 			// An empty name is ignored, so a series always keeps a non-empty name.
-			if(this.tbSerieName.Text != "")
+			if(this.tbSerieName.Text != "" && this.lbSeries.SelectedIndex >= 0)
 			{								
 				this.lbSeries.SelectedIndexChanged -= new System.EventHandler(this.lbSeries_SelectedIndexChanged);
 				this.BaseChart.Series[this.lbSeries.SelectedIndex].Name = this.tbSerieName.Text;
@@ -263,7 +267,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeries.SelectedIndex;
 				this.tbSerieName_Leave(sender, e);
-				this.lbSeries.SelectedIndex = (selInd < this.lbSeries.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeries.Items.Count > 0)
+					this.lbSeries.SelectedIndex = (selInd < this.lbSeries.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbSerieName.SelectAll();
 			}
 		}
@@ -347,7 +352,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{	
 				int selInd = this.lbSeriesData.SelectedIndex;				
 				this.tbDataSeriesItemName_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemName.SelectAll();
 			}
 		}
@@ -403,7 +409,8 @@ namespace Telerik.WebControls.Design.Wizard
 			{
 				int selInd = this.lbSeriesData.SelectedIndex;
 				this.tbDataSeriesItemLabel_Leave(sender, e);
-				this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
+				if (this.lbSeriesData.Items.Count > 0)
+					this.lbSeriesData.SelectedIndex = (selInd < this.lbSeriesData.Items.Count - 1 ? selInd + 1 : 0);
 				this.tbDataSeriesItemLabel.SelectAll();
 			}
 		}
@@ -466,7 +473,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void btnDataSeriesItemDown_Click(object sender, System.EventArgs e)
 		{
-			if(this.lbSeries.SelectedIndex >= 0 && this.lbSeriesData.SelectedIndex < this.lbSeriesData.Items.Count - 1)
+			if(this.lbSeries.SelectedIndex >= 0 && this.lbSeriesData.SelectedIndex >= 0 && this.lbSeriesData.SelectedIndex < this.lbSeriesData.Items.Count - 1)
 			{
 				// Mirror of the Up case. The neighbour below is swapped in both the model and the
 				// list, keeping list and model indices aligned.
@@ -545,9 +552,11 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void DefineDataAxis()
 		{
-			// Checked is assigned before the CheckedChanged handlers are attached. That way,
-			// loading the current state does not write back through SetNewValue or clear the
-			// labels column.
+			// Checked is assigned while the CheckedChanged handlers are detached (Reset calls this
+			// again), so loading the current state does not write back through SetNewValue or
+			// clear the labels column, and only one copy of each handler stays attached.
+			this.cbDataXAxisAuto.CheckedChanged -= new System.EventHandler(this.cbDataXAxisAuto_CheckedChanged);
+			this.cbDataYAxisAuto.CheckedChanged -= new System.EventHandler(this.cbDataYAxisAuto_CheckedChanged);
 			this.cbDataXAxisAuto.Checked = this.BaseChart.XAxis.AutoScale;
 			if (!this.BaseChart.XAxis.AutoScale)
 			{

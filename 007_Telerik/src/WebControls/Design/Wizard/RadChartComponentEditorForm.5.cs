@@ -532,7 +532,7 @@ namespace Telerik.WebControls.Design.Wizard
 			// with values 0, 1, 2 and so on. An enum with gaps or flags would select the wrong
 			// item or throw.
 			cbElementsSeriesGradientStyle.SelectedIndex = (int)BaseChart.Series[index].Appearance.GradientFillStyle;
-			cbElementsSeriesHatchStyle.SelectedIndex = (int)BaseChart.Series[index].Appearance.HatchStyle;
+			cbElementsSeriesHatchStyle.SelectedItem = BaseChart.Series[index].Appearance.HatchStyle.ToString();
 			tbElementsSeriesImagePath.Text = BaseChart.Series[index].Appearance.ImageUrl;
 			cbElementsSeriesImageMode.SelectedIndex = (int)BaseChart.Series[index].Appearance.ImageMode;
 			cbElementsSeriesImageAlign.SelectedIndex = (int)BaseChart.Series[index].Appearance.ImageAlign;
@@ -543,6 +543,7 @@ namespace Telerik.WebControls.Design.Wizard
 			cbElementsSeriesCornerTopLeft.SelectedIndex = (int)BaseChart.Series[index].Appearance.Corners.TopLeft;
 			cbElementsSeriesLegend.SelectedIndex = (int)BaseChart.Series[index].LegendDisplayMode;
 			cbElementsSeriesOrientation.SelectedIndex = (int)BaseChart.SeriesOrientation;
+			cbElementsSeriesPointMark.SelectedIndex = (int)BaseChart.Series[index].PointMark;
 			tbElementsSeriesBubbleSize.Text = BaseChart.Series[index].BubbleSize.ToString();
 			tbElementsSeriesLabelsDistance.Text = BaseChart.Series[index].LabelAppearance.Distance.ToString();
 			tbElementsSeriesLabelsRotation.Text = BaseChart.Series[index].LabelAppearance.RotationAngle.ToString();
@@ -556,11 +557,9 @@ namespace Telerik.WebControls.Design.Wizard
 			btnElementsSeriesLabelsColor.BackColor = BaseChart.Series[index].LabelAppearance.TextColor;
 			btnElementsSeriesPointColor.BackColor = BaseChart.Series[index].PointColor;
 			cbxElementsSeriesLabelsShow.Checked = BaseChart.Series[index].LabelAppearance.Visible;
-			// Label alignment is a flag value (one bit per position), while the combo lists
-			// positions in order. Log base 2 maps the bit to its index, so 1 gives 0, 4 gives 2
-			// and 256 gives 8. Any value that is not a single bit would land between indexes and
-			// be rounded.
-			cbElementsSeriesLabelsAlign.SelectedIndex = Convert.ToInt32(Math.Log((int)BaseChart.Series[index].LabelAppearance.Alignment, 2));
+			// Label alignment values are bit flags (1, 2, 4, 16, ...), not 0..n, so the combo
+			// position is the value's position in Enum.GetValues, as in the change handler.
+			cbElementsSeriesLabelsAlign.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(ContentAlignment)), BaseChart.Series[index].LabelAppearance.Alignment);
 			SeriesTypeOptions(index);
 		}
 

@@ -164,7 +164,7 @@ namespace Telerik.WebControls.Design.Wizard
         /// <summary>
         /// Choosing a data column (any entry after the first) binds the X-axis labels to that
         /// column. The axis is filled from data and both manual range groups are disabled. The
-        /// first entry clears the items and reapplies the typed min, max and step.
+        /// first entry clears the column and the items and reapplies the typed min, max and step.
         /// </summary>
         private void cbDataXAxisLabels_DropDownClosed(Object sender, EventArgs e)
         {
@@ -186,6 +186,7 @@ namespace Telerik.WebControls.Design.Wizard
             }
             else
             {
+                SetNewValue(typeof(ChartXAxis), "DataLabelsColumn", this.BaseChart.XAxis, string.Empty);
                 this.BaseChart.XAxis.Items.Clear();                
                 gbDataXAxisManual.Enabled = true;
                 gbDataXAxisAuto.Enabled = true;
