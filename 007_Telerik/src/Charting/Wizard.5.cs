@@ -646,7 +646,8 @@ namespace Telerik.Charting
 				int i = lbDataXAxisItems.SelectedIndex;
 				this.tbDataXAxisLabel_Leave(sender,e);
 				
-				this.lbDataXAxisItems.SelectedIndex = (i<this.lbDataXAxisItems.Items.Count-1)?i+1:0;
+				if(this.lbDataXAxisItems.Items.Count>0)
+					this.lbDataXAxisItems.SelectedIndex = (i<this.lbDataXAxisItems.Items.Count-1)?i+1:0;
 				this.tbDataXAxisLabel.SelectAll();
 			}
 		}

@@ -236,7 +236,8 @@ namespace Telerik.WebControls
 				tbDataXAxisLabel_Leave(sender, e);
 				// Enter saves the label and then moves the selection to the next item, wrapping to
 				// the first after the last. With three items, index 2 goes to 0.
-				lbDataXAxisItems.SelectedIndex = sIndex < lbDataXAxisItems.Items.Count -1 ? sIndex + 1 : 0;
+				if (lbDataXAxisItems.Items.Count > 0)
+					lbDataXAxisItems.SelectedIndex = sIndex < lbDataXAxisItems.Items.Count -1 ? sIndex + 1 : 0;
 				tbDataXAxisLabel.SelectAll();
 			}			
 		}

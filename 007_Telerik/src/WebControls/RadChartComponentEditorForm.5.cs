@@ -227,7 +227,7 @@ namespace Telerik.WebControls
 
 		private void cbLegendHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			SetNewValue(typeof(ChartRectShape), "HatchStyle", BaseChart.Legend.Background, cbLegendHatchStyle.SelectedIndex);
+			SetNewValue(typeof(ChartRectShape), "HatchStyle", BaseChart.Legend.Background, (int)Enum.Parse(typeof(HatchStyle), cbLegendHatchStyle.SelectedItem.ToString()));
 		}
 
 		private void btnLegendImageBrowse_Click(object sender, System.EventArgs e)

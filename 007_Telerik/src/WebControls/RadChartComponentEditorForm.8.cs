@@ -602,10 +602,10 @@ namespace Telerik.WebControls
 			// apply selected palette
 			try
 			{
-				// The list text is passed as the palette value as is, including "(None)". Any
-				// failure, including a null SelectedItem, is shown in a message box so it does not
-				// escape the dialog.
-				SetNewValue(typeof(RadChart), "Palette", BaseChart, lbSeriesPalette.SelectedItem.ToString());
+				// The list text is passed as the palette value; "(None)" (item 0) gives an empty
+				// Palette. Any failure, including a null SelectedItem, is shown in a message box so
+				// it does not escape the dialog.
+				SetNewValue(typeof(RadChart), "Palette", BaseChart, (lbSeriesPalette.SelectedIndex == 0) ? string.Empty : lbSeriesPalette.SelectedItem.ToString());
 				drawPreview();
 			}
 			catch (Exception ex)
