@@ -313,14 +313,16 @@ namespace Telerik.WebControls
             return GetGraphicsPath();
         }
         /// <summary>
-        /// The order matters. The clip makes the fill follow the rounded outline. Clipping is then
-        /// reset before the border is drawn, so the border pen is not cut in half along the path.
+        /// The order matters. The clip makes the fill follow the rounded outline within the
+        /// caller's clip. The caller's clip is then restored before the border is drawn, so the
+        /// border pen is not cut in half along the path.
         /// </summary>
         private void DrawManager()
         {
             using (GraphicsPath grPath = GetGraphicsPath())
             {
-                graphics.SetClip(grPath);
+                GraphicsState state = graphics.Save();
+                graphics.SetClip(grPath, CombineMode.Intersect);
 
                 if (this.FillStyle == FillStyle.Image && this.ImageMode == ImageMode.Align)
                 {
@@ -335,7 +337,7 @@ namespace Telerik.WebControls
                     DrawRoundRect(grPath);
                 }
 
-                graphics.ResetClip();
+                graphics.Restore(state);
 
                 Pen rectPen = GetPen();
                 if (null != rectPen)
