@@ -109,7 +109,9 @@ namespace Telerik.WebControls
 					brush = new HatchBrush(serie.Appearance.HatchStyle, serie.Appearance.MainColor, serie.Appearance.SecondColor);
 					break;
 				case FillStyle.Image:
-					brush = new TextureBrush(Image.FromFile(serie.Appearance.ImageUrl), rect);
+					// The series' own brush: ImageUrl mapped through the chart, the image released.
+					serie.Appearance.chart = Chart;
+					brush = serie.Appearance.GetBrush(rect);
 					break;
 			}
 			return brush;
