@@ -114,13 +114,12 @@ namespace Telerik.ChartConverters
 			if (value is string)
 			{
 				string input = (string)value;
-				string [] array=input.Split(';');
+				string [] array=input.Length==0 ? new string[0] : input.Split(';');
 				double [] output=new double[array.Length];
 				for(int i=0;i<array.Length;i++)
 				{
-					// double.Parse uses the current culture, not the culture argument. An empty
-					// entry, such as one left by a trailing ";", throws FormatException.
-					output[i]=(double.Parse(array[i]));
+					// An empty entry, such as one left by a trailing ";", throws FormatException.
+					output[i]=(double.Parse(array[i], culture));
 				}
 				return output;
 			}
@@ -137,8 +136,8 @@ namespace Telerik.ChartConverters
 
 			if (destinationType == typeof(string)) 
 			{
-				// Without a context the current culture is used. With an instance the given
-				// culture is used. An empty array gives empty text.
+				// The culture argument is used, as in ConvertFrom. An empty array gives empty
+				// text.
 				if (context == null)
 				{
 					if (value is double[])
@@ -147,7 +146,7 @@ namespace Telerik.ChartConverters
 						string total = string.Empty;
 						foreach (double dbl in arDouble)
 						{
-							total += dbl.ToString() + ';';
+							total += dbl.ToString(culture) + ';';
 						}
 						return total.TrimEnd(';');
 					}
@@ -217,7 +216,7 @@ namespace Telerik.ChartConverters
 				{
 					// Any text that fails to parse, including empty text, becomes NaN instead of
 					// throwing, so clearing the field stores NaN.
-					dblReturnValue = double.Parse(strValue);
+					dblReturnValue = double.Parse(strValue, culture);
 				} 
 				catch 
 				{
@@ -245,7 +244,7 @@ namespace Telerik.ChartConverters
 						} 
 						else 
 						{
-							return dblProperty.ToString();
+							return dblProperty.ToString(culture);
 						}
 					}
 					else
@@ -268,7 +267,7 @@ namespace Telerik.ChartConverters
 							return string.Empty;
 						}
 
-						return dblValue.ToString();
+						return dblValue.ToString(culture);
 					}
 				}
 			} 
