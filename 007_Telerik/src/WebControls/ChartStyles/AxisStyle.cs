@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Xml;
 using System.Web.UI;
 using Telerik.RadChartUtils;
@@ -215,9 +216,8 @@ namespace Telerik.WebControls.ChartStyles
             xmlElement.SetAttribute("DefaultItemColor", ColorTranslator.ToHtml(this.DefaultItemColor));
             FontConverter fc = new FontConverter();
             xmlElement.SetAttribute("DefaultItemFont", fc.ConvertToString(this.DefaultItemFont));
-            // The angle is written and parsed with the current culture. A file written as "12,5"
-            // under one culture will not parse where the separator is ".".
-            xmlElement.SetAttribute("LabelRotationAngle", this.LabelRotationAngle.ToString());
+            // The angle is written with the invariant culture, so "12.5" reads back anywhere.
+            xmlElement.SetAttribute("LabelRotationAngle", this.LabelRotationAngle.ToString(CultureInfo.InvariantCulture));
        }
         /// <summary>
         /// Reads the properties and their values from a given Xml element.
@@ -246,7 +246,13 @@ namespace Telerik.WebControls.ChartStyles
             catch
             { 
             }
-            LabelRotationAngle = Double.Parse(xmlElement.GetAttribute("LabelRotationAngle"));
+            // Styles written before with the current culture, such as "12,5", are still read
+            // under the current culture.
+            string angleText = xmlElement.GetAttribute("LabelRotationAngle");
+            double angle;
+            if (!Double.TryParse(angleText, NumberStyles.Float, CultureInfo.InvariantCulture, out angle))
+                angle = Double.Parse(angleText);
+            LabelRotationAngle = angle;
         }
         #endregion
     }
