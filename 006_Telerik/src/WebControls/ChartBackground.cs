@@ -114,7 +114,7 @@ namespace Telerik.WebControls
         /// <summary>
         /// Gets or sets the line width of the background's rectangle border.
         /// </summary>
-        [DefaultValue(0)]
+        [DefaultValue(1)]
         public new int BorderWidth
         {
             get

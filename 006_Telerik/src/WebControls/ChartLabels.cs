@@ -262,6 +262,7 @@ namespace Telerik.WebControls
 				object obj = Tools.ParseAttribute(gridlinesNode, "layoutstyle", typeof(ChartGridlineLayoutStyle));
 				if (obj != null)
 				{
+					m_layoutStyle = (ChartGridlineLayoutStyle)obj;
 					HorizontalGridlines.LayoutStyle = (ChartGridlineLayoutStyle)obj;
 					VerticalGridlines.LayoutStyle = (ChartGridlineLayoutStyle)obj;
 				}

@@ -63,14 +63,14 @@ namespace Telerik.WebControls
 		}
 
 		/// <summary>
-		/// Points added through AddRange, Insert or the indexer keep whatever Series they already
-		/// had; only Add links them.
+		/// Points added through AddRange are linked like those added through Add. Points added
+		/// through Insert or the indexer keep whatever Series they already had.
 		/// </summary>
 		public void AddRange(params ChartSeriesItem[] chartSeriesItems)
 		{
 			foreach (ChartSeriesItem seriesItem in chartSeriesItems)
 			{
-				List.Add(seriesItem);
+				Add(seriesItem);
 			}
 		}
 

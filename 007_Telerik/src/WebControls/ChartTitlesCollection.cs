@@ -106,9 +106,12 @@ namespace Telerik.WebControls
 		internal int GetSeriesCount (ChartSeriesType seriesType)
 		{
 			int i = 0;
-			foreach (ChartSeries cSer in this)
-				if (cSer.Type == seriesType)
+			foreach (object o in this)
+			{
+				ChartSeries cSer = o as ChartSeries;
+				if (cSer != null && cSer.Type == seriesType)
 					i++;
+			}
 			return i;
 		}
 		#endregion
