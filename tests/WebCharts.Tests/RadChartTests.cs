@@ -103,6 +103,26 @@ namespace WebCharts.Tests
         }
 
         [Fact]
+        public void ReversedLegendMapsEachEntryToWhatItShows()
+        {
+            RadChart chart = TwoSeriesChart(new RadChart());
+            ChartLegendItem legendItem = new ChartLegendItem();
+            legendItem.Name = "legend 1";
+            chart.Legend.Items.Add(legendItem);
+            chart.Legend.ReverseItemOrder = true;
+            chart.Click += (sender, args) => { };
+            chart.TempImagesFolder = TempFolder();
+
+            StringWriter html = new StringWriter();
+            chart.RenderControl(new HtmlTextWriter(html));
+
+            // the custom item is legend item 0, the series entries are tagged -2
+            Assert.Contains("'-1,-1,0'", html.ToString());
+            Assert.Contains("'0,-1,-2'", html.ToString());
+            Assert.Contains("'1,-1,-2'", html.ToString());
+        }
+
+        [Fact]
         public void SeriesAxesAndTitlesSurviveAPostback()
         {
             PostbackChart before = TwoSeriesChart(new PostbackChart());

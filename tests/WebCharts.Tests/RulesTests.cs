@@ -1,7 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Web.UI.WebControls;
+using System.Xml;
 using Telerik.WebControls;
+using Telerik.WebControls.ChartStyles;
 using Xunit;
 
 namespace WebCharts.Tests
@@ -110,6 +115,46 @@ namespace WebCharts.Tests
             Assert.Equal(Color.Navy, chart.Series[0].MainColor);
             Assert.Equal(Color.Yellow, chart.Series[1].MainColor);
             Assert.Equal(Color.Olive, chart.Series[2].MainColor);
+        }
+
+        [Fact]
+        public void DecimalsInMarkupAndStylesReadTheSameUnderADecimalCommaCulture()
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                // markup is read with the invariant culture
+                PropertyDescriptor yValue = TypeDescriptor.GetProperties(new ChartSeriesItem())["YValue"];
+                Assert.Equal(24.5, (double)yValue.Converter.ConvertFromInvariantString("24.5"));
+
+                // a style saved under one culture and loaded under another
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                RadChart chart = NewChart();
+                chart.XAxis.LabelRotationAngle = 22.5;
+                XmlElement saved = new XmlDocument().CreateElement("XAxis");
+                new AxisXStyle(chart.XAxis).ToXML(saved);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                AxisXStyle loaded = new AxisXStyle();
+                loaded.FromXML(saved);
+                Assert.Equal(22.5, loaded.LabelRotationAngle);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
+        public void StyleOfAPieChartWithoutSeriesKeepsItsPalette()
+        {
+            RadChart chart = NewChart();
+            chart.DefaultType = ChartSeriesType.Pie;
+            chart.Palette = "Pastel";
+
+            XmlDocument style = new ChartStyle(chart).ToXML();
+
+            Assert.Equal("Pastel", style.DocumentElement["Elements"].GetAttribute("Palette"));
         }
     }
 }
