@@ -915,7 +915,7 @@ namespace Telerik.WebControls
             for (int i = 0; i < n; i++)
             {
                 PointF ptf;
-                if (n > series.Items.Count)
+                if (i >= series.Items.Count)
                 {
                     points[i] = points[0];
                 }
@@ -1799,7 +1799,7 @@ namespace Telerik.WebControls
                 h = zeroY + 1;
                 foreach (ChartSeries s in this._seriesCollection)
                 {
-                    if (s.Type == ChartSeriesType.StackedBar100)
+                    if (s.Type == ChartSeriesType.StackedBar100 && k < s.Items.Count)
                     {
                         ChartSeriesItem item = s[k];
                         sum += Math.Abs(item.YValue);
@@ -1808,7 +1808,7 @@ namespace Telerik.WebControls
                 int yUp = zeroY;
                 foreach (ChartSeries s in this._seriesCollection)
                 {
-                    if (s.Type == ChartSeriesType.StackedBar100)
+                    if (s.Type == ChartSeriesType.StackedBar100 && k < s.Items.Count)
                     {
                         ChartSeriesItem item = s[k];
                         // The item's share of the position total is stored as a 0 to 1 fraction.

@@ -130,7 +130,14 @@ namespace Telerik.WebControls
 				switch (lineType)
 				{
 					case 1:
-						path.AddBeziers(points);
+						// AddBeziers needs 3n+1 points, so only the longest such prefix casts a shadow.
+						PointF[] bezierPoints = new PointF[points.Length - (points.Length - 1) % 3];
+						if (bezierPoints.Length < 4)
+						{
+							return;
+						}
+						Array.Copy(points, bezierPoints, bezierPoints.Length);
+						path.AddBeziers(bezierPoints);
 						break;
 					case 2:
 						path.AddCurve(points);
