@@ -165,9 +165,8 @@ namespace Telerik.Charting
 					{
 						case ChartTextDirection.Right:
 							// Text turned 90 degrees extends to the left of its anchor, so the
-							// anchor moves right by the text height. HSpacing is added here and
-							// then added again below.
-							topLeftPoint.X = (int)(rectangle.Left + m_hOffset + size.Height);
+							// anchor moves right by the text height. HSpacing is added below.
+							topLeftPoint.X = (int)(rectangle.Left + size.Height);
 							break;
 						case ChartTextDirection.Left:
 							topLeftPoint.X = rectangle.Left;
@@ -199,15 +198,14 @@ namespace Telerik.Charting
 					switch(m_textDirection)
 					{
 						case ChartTextDirection.Right:
-							// The offset is subtracted here and then subtracted again after the
-							// switch.
-							topLeftPoint.X = (rectangle.Right + -m_hOffset);
+							// The offset is subtracted once, after the switch.
+							topLeftPoint.X = rectangle.Right;
 							break;
 						case ChartTextDirection.Left:
-							topLeftPoint.X = (int)(rectangle.Right - size.Height - m_hOffset);
+							topLeftPoint.X = (int)(rectangle.Right - size.Height);
 							break;
 						case ChartTextDirection.Normal:
-							topLeftPoint.X = (int)(rectangle.Right - size.Width - m_hOffset);
+							topLeftPoint.X = (int)(rectangle.Right - size.Width);
 							break;
 					}    
 					topLeftPoint.X -= m_hOffset;
