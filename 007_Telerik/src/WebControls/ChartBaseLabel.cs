@@ -760,9 +760,10 @@ namespace Telerik.WebControls
                     GraphicsPath tmpPath = new GraphicsPath();
                     StringFormat stringFormat = new StringFormat();
                     // dx is how far left of zero the text starts. Clamping X to 0 keeps the shadow
-                    // path from starting at a negative X.
+                    // path of unrotated text from starting at a negative X; rotated text stays
+                    // centred on the origin.
                     dx = -stringPos.X;
-                    if (dx > 0)
+                    if (dx > 0 && rotationAngle == 0)
                     {
                         stringPos.X = Math.Max(0, stringPos.X);
                     }
@@ -778,7 +779,7 @@ namespace Telerik.WebControls
                 // The same clamp is applied again before drawing, so dx in the return value is
                 // only from this second clamp.
                 dx = -stringPos.X;
-                if (dx > 0)
+                if (dx > 0 && rotationAngle == 0)
                 {
                     stringPos.X = Math.Max(0, stringPos.X);
                 }
