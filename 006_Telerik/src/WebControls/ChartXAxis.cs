@@ -327,7 +327,7 @@ namespace Telerik.WebControls
 
                     label.Text = item.Label;
                     label.TextFont = m_defaultItemFont;
-                    label.TextColor = item.Color == Color.Empty? DefaultItemColor: item.Color;
+                    label.TextColor = item.Color != Color.Empty ? item.Color : m_defaultItemColor != Color.Empty ? m_defaultItemColor : m_color;
                     label.RotationAngle = m_labelRotationAngle;
                     label.Alignment = ContentAlignment.MiddleLeft;
                     if ( _layoutStyle == ChartAxisLayoutStyle.Between)

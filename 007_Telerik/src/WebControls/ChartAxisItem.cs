@@ -438,7 +438,7 @@ namespace Telerik.WebControls
 					if (tempX < ax2) ax2 = tempX;
 
 					rotLabel.Text = Item.Label;
-					rotLabel.TextColor = this.m_defaultItemColor;
+					rotLabel.TextColor = this.m_defaultItemColor == Color.Empty ? this.m_color : this.m_defaultItemColor;
 					rotLabel.TextFont = this.m_defaultItemFont;
 					rotLabel.Alignment = ContentAlignment.MiddleLeft;
 					rotLabel.RotationAngle = this.m_labelRotationAngle;
