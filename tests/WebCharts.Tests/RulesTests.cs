@@ -118,6 +118,32 @@ namespace WebCharts.Tests
         }
 
         [Fact]
+        public void StacksAndCurvesOfUnevenSeriesDraw()
+        {
+            // stacked areas after a series of another type
+            RadChart areas = NewChart();
+            areas.CreateSeries("Bar", Color.Red, ChartSeriesType.Bar).SetValues(1, 2, 3);
+            areas.CreateSeries("A", Color.Green, ChartSeriesType.StackedArea).SetValues(1, 2, 3);
+            areas.CreateSeries("B", Color.Blue, ChartSeriesType.StackedArea).SetValues(3, 2, 1);
+            areas.GetBitmap().Dispose();
+
+            // 100% stacked bars of unequal length
+            RadChart bars = NewChart();
+            bars.CreateSeries("A", Color.Green, ChartSeriesType.StackedBar100).SetValues(1, 2, 3);
+            bars.CreateSeries("B", Color.Blue, ChartSeriesType.StackedBar100).SetValues(3, 2);
+            bars.GetBitmap().Dispose();
+
+            // a horizontal Bezier of five items, with its shadow
+            RadChart bezier = NewChart();
+            bezier.SeriesOrientation = ChartSeriesOrientation.Horizontal;
+            ChartSeries curve = bezier.CreateSeries("B", Color.Blue, ChartSeriesType.Bezier);
+            curve.SetValues(1, 5, 2, 4, 3);
+            curve.LineWidth = 3;
+            curve.ShadowDistance = 3;
+            bezier.GetBitmap().Dispose();
+        }
+
+        [Fact]
         public void DecimalsInMarkupAndStylesReadTheSameUnderADecimalCommaCulture()
         {
             CultureInfo before = Thread.CurrentThread.CurrentCulture;
