@@ -522,7 +522,7 @@ namespace Renlaza.AVS.WebConfigurator
         /// <summary>
         /// Ajusta las etiquetas para la base de datos seleccionada
         /// </summary>
-        private void Position()
+        private void AdjustLabelsForEngine()
         {
             if (cmboDbEngine.SelectedIndex == 0)
             {
@@ -550,7 +550,7 @@ namespace Renlaza.AVS.WebConfigurator
         /// <param name="e">Informacion adicional del evento</param>
         private void cmboDbEngine_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Position();
+            AdjustLabelsForEngine();
         }
         #endregion      
 

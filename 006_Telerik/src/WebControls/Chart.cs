@@ -393,7 +393,7 @@ namespace Telerik.WebControls
 				}
 				item.GetItemAppearance().Draw(graphic, rect);
 				// Negative values flip the label vertically so it sits on the bar's lower end.
-				series.CreateLabel1(series.GetItemLabel(item), rect, GetVerticalFlipMode(item.YValue));
+				series.CreateItemLabel(series.GetItemLabel(item), rect, GetVerticalFlipMode(item.YValue));
 				startX += step;
 				j++;
 			}
@@ -840,7 +840,7 @@ namespace Telerik.WebControls
 				if (lineType != 1 || i % 3 == 0)
 				{
 					string text = series.GetItemLabel(item);
-					series.CreateLabel1(text, GetPointMarkRectangle(Point.Round(seriesPoints[i]), series, series[i]), GetVerticalFlipMode(item.YValue));
+					series.CreateItemLabel(text, GetPointMarkRectangle(Point.Round(seriesPoints[i]), series, series[i]), GetVerticalFlipMode(item.YValue));
 				}
 				currPoint += pixelStep;
 			}
@@ -1268,7 +1268,7 @@ namespace Telerik.WebControls
 							yValue = (int)(newYValue * pixelsPerValue);
 							y = y - (int)Math.Floor((double)yValue);
 							Rectangle rect = new Rectangle((int)x, y, (int)barWidth, yValue);
-							series.CreateLabel1(label, rect, GetVerticalFlipMode(chartItem.YValue));
+							series.CreateItemLabel(label, rect, GetVerticalFlipMode(chartItem.YValue));
 							chartItem.GetItemAppearance().Draw(graphic, rect);
 							if (parent.mapAreaBuilder != null)
 							{
@@ -1281,7 +1281,7 @@ namespace Telerik.WebControls
 							yValue = (int)(newYValue * pixelsPerValue);
 							Rectangle rect = new Rectangle((int)x, lowerY, (int)barWidth, yValue);
 							lowerY = lowerY + yValue;
-							series.CreateLabel1(label, rect, GetVerticalFlipMode(chartItem.YValue));
+							series.CreateItemLabel(label, rect, GetVerticalFlipMode(chartItem.YValue));
 							chartItem.GetItemAppearance().Draw(graphic, rect);
 							if (parent.mapAreaBuilder != null)
 							{
@@ -1333,14 +1333,14 @@ namespace Telerik.WebControls
 								yValue = (int)((currYValue - minYValue) * pixelsPerValue);
 								y = y - (int)Math.Floor((double)yValue);
 								rect = new Rectangle((int)x, y, (int)barWidth, yValue);
-								series.CreateLabel1(label, rect, GetVerticalFlipMode(currYValue));
+								series.CreateItemLabel(label, rect, GetVerticalFlipMode(currYValue));
 							}
 							else
 							{
 								yValue = (int)((minYValue - currYValue) * pixelsPerValue);
 								rect = new Rectangle((int)x, lowerY, (int)barWidth, yValue);
 								lowerY = lowerY + yValue;
-								series.CreateLabel1(label, rect, GetVerticalFlipMode(currYValue));
+								series.CreateItemLabel(label, rect, GetVerticalFlipMode(currYValue));
 							}
 							chartItem.GetItemAppearance().Draw(graphic, rect);
 							if (parent.mapAreaBuilder != null)
@@ -1540,7 +1540,7 @@ namespace Telerik.WebControls
 					parent.mapAreaBuilder.AddRectArea(
 						rect, item.ItemMap.Merge(series.ImageMap), series.Index, itemCount, -1);
 				}
-				series.CreateLabel1(series.GetItemLabel(item), rect, LabelFlipMode.None);
+				series.CreateItemLabel(series.GetItemLabel(item), rect, LabelFlipMode.None);
 				itemCount++;
 			}
 		}
@@ -1602,7 +1602,7 @@ namespace Telerik.WebControls
 					parent.mapAreaBuilder.AddRectArea(rect, item.ItemMap.Merge(series.ImageMap), series.Index, value, -1);
 				}
 				item.GetItemAppearance().Draw(graphic, rect);
-				series.CreateLabel1(series.GetItemLabel(item), rect, GetHorizontalFlipMode(item.YValue));
+				series.CreateItemLabel(series.GetItemLabel(item), rect, GetHorizontalFlipMode(item.YValue));
 				value++;
 				// Horizontal categories move up the image, so each item's row sits one pixel step
 				// above the last.
@@ -1649,7 +1649,7 @@ namespace Telerik.WebControls
 				rect = new Rectangle(x1, (int)startY, x2 - x1, (int)barWidth);
 				AdjustRect(ref rect);
 				item.GetItemAppearance().Draw(graphic, rect);
-				s.CreateLabel1(s.GetItemLabel(item), rect, LabelFlipMode.None);
+				s.CreateItemLabel(s.GetItemLabel(item), rect, LabelFlipMode.None);
 
 				if (parent.mapAreaBuilder != null)
 				{
@@ -1682,7 +1682,7 @@ namespace Telerik.WebControls
 				// so this check keeps marks off the control points.
 				if (lineType != 2 || i % 3 == 0)
 				{
-					series.CreateLabel1(text, GetPointMarkRectangle(seriesPoints[i], series, series[i]), LabelFlipMode.None);
+					series.CreateItemLabel(text, GetPointMarkRectangle(seriesPoints[i], series, series[i]), LabelFlipMode.None);
 				}
 				i++;
 			}
@@ -1778,7 +1778,7 @@ namespace Telerik.WebControls
 					}
 				}
 				AdjustRect(ref rect);
-				s.CreateLabel1(s.GetItemLabel(item), rect, LabelFlipMode.None);
+				s.CreateItemLabel(s.GetItemLabel(item), rect, LabelFlipMode.None);
 				startY = (float)(startY - step);
 				idx++;
 			}
@@ -1803,7 +1803,7 @@ namespace Telerik.WebControls
 					p.Y = (_xAxis.GetY(item.XValue));
 				}
 				DrawPointMark(p, s, item, idx, Color.Empty, s.Appearance.GetPen());
-				s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(p, s, item), LabelFlipMode.None);
+				s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(p, s, item), LabelFlipMode.None);
 				startY = (float)(startY - step);
 				idx++;
 			}
@@ -1928,7 +1928,7 @@ namespace Telerik.WebControls
 					height = Math.Abs(_yAxis.GetY(0) - _yAxis.GetY(item.YValue2));
 				}
 				Rectangle rect = new Rectangle((int)(x - width / 2), (int)(y - height / 2), (int)width, (int)height);
-				series.CreateLabel1(series.GetItemLabel(item), rect, LabelFlipMode.None);
+				series.CreateItemLabel(series.GetItemLabel(item), rect, LabelFlipMode.None);
 				if (parent.mapAreaBuilder != null)
 				{
 					parent.mapAreaBuilder.AddPieArea(
@@ -1972,7 +1972,7 @@ namespace Telerik.WebControls
 					x = _xAxis.GetX(item.XValue);
 				}
 				y = _yAxis.GetY(item.YValue);
-				s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(new Point(x, y), s, item), LabelFlipMode.None);
+				s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(new Point(x, y), s, item), LabelFlipMode.None);
 				DrawPointMark(new Point(x, y), s, item, idx, Color.Empty, s.Appearance.GetPen());
 				idx++;
 			}
@@ -1989,7 +1989,7 @@ namespace Telerik.WebControls
 				series.chart = this;
 				series.Appearance.chart = this;
 				// Labels are cleared before drawing because every Draw* method adds new ones
-				// through CreateLabel1.
+				// through CreateItemLabel.
 				series.ClearLabels();
 			}
 			switch (SeriesOrientation)
@@ -2009,7 +2009,7 @@ namespace Telerik.WebControls
 			foreach (ChartSeries series in _seriesCollection)
 			{
 				series.DrawLabels(graphic);
-				series.DrawLabels1(graphic, plotRectangle);
+				series.DrawItemLabels(graphic, plotRectangle);
 			}
 		}
 

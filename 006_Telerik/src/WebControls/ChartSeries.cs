@@ -43,7 +43,7 @@ namespace Telerik.WebControls
 		private SeriesAppearance _appearance = new SeriesAppearance();
 		private ChartSeriesItemCollection _items;
 		private ArrayList labels = new ArrayList();
-		private ArrayList labels1 = new ArrayList();
+		private ArrayList itemLabels = new ArrayList();
 		private ChartPointMark _pointMark = ChartPointMark.Circle;
 		private int _pointSize = 2;
 		private Color _pointColor = Color.DarkGray;
@@ -1191,7 +1191,7 @@ namespace Telerik.WebControls
 		/// Empty text creates no label. The alignment is mirrored after CopyFrom, so it applies to
 		/// the alignment copied from the series label settings.
 		/// </summary>
-		internal void CreateLabel1(string s, Rectangle shapeRect, LabelFlipMode flipMode)
+		internal void CreateItemLabel(string s, Rectangle shapeRect, LabelFlipMode flipMode)
 		{
 			if (s != string.Empty)
 			{
@@ -1211,7 +1211,7 @@ namespace Telerik.WebControls
 				label.chart = this.chart;
 				label.Text = s;
 				label.RectShape = shapeRect;
-				this.labels1.Add(label);
+				this.itemLabels.Add(label);
 			}
 		}
 
@@ -1223,7 +1223,7 @@ namespace Telerik.WebControls
 		internal void ClearLabels()
 		{
 			this.labels.Clear();
-			this.labels1.Clear();
+			this.itemLabels.Clear();
 
 		}
 		internal void DrawLabels(Graphics graphic)
@@ -1240,11 +1240,11 @@ namespace Telerik.WebControls
 				}
 			}
 		}
-		internal void DrawLabels1(Graphics graphic, Rectangle boundingRectangle)
+		internal void DrawItemLabels(Graphics graphic, Rectangle boundingRectangle)
 		{
 			if (graphic != null)
 			{
-				foreach (ChartRotatingLabel label in this.labels1)
+				foreach (ChartRotatingLabel label in this.itemLabels)
 				{
 					if (label.chart != null)
 					{

@@ -15,10 +15,10 @@ namespace Telerik.Charting
             // This assumes the editor is only used on a ChartLegend property; any other owner
             // throws InvalidCastException.
             ChartLegend legend = (ChartLegend)context.Instance;
-            object colonyObject = base.EditValue(context, isp, value);
+            object editedValue = base.EditValue(context, isp, value);
             // The design surface is refreshed after every edit, including a cancelled one.
             legend.chart.UpdateDesign();
-            return colonyObject;
+            return editedValue;
         }
 
         protected override object CreateInstance(Type itemType)

@@ -14,31 +14,31 @@ namespace Telerik.Charting
 		/// </summary>
 		private Wizard(IChartDesigner owner, bool needSetValues)
 		{
-			// The delegates are created once and cached in p, q, t, u and v, so later wizards
-			// reuse the same instances.
-			if (p == null)
+			// The delegates are created once and cached in the static _cached fields, so later
+			// wizards reuse the same instances.
+			if (_cachedGetDataSourcesList == null)
 			{
-				p = new GetDataSourcesList(x);
+				_cachedGetDataSourcesList = new GetDataSourcesList(x);
 			}
-			this.GetDataSourcesList = p;
-			if (q == null)
+			this.GetDataSourcesList = _cachedGetDataSourcesList;
+			if (_cachedGetSelectedDataSourceName == null)
 			{
-				q = new GetSelectedDataSourceName(y);
+				_cachedGetSelectedDataSourceName = new GetSelectedDataSourceName(y);
 			}
-			this.GetSelectedDataSourceName = q;
-			if (t == null)
+			this.GetSelectedDataSourceName = _cachedGetSelectedDataSourceName;
+			if (_cachedGetData == null)
 			{
-				t = new GetData(z);
+				_cachedGetData = new GetData(z);
 			}
-			this.GetData = t;
-			if (u == null)
+			this.GetData = _cachedGetData;
+			if (_cachedDataSourceChanged == null)
 			{
-				u = new DataSourceChanged(aa);
+				_cachedDataSourceChanged = new DataSourceChanged(aa);
 			}
-			this.DataSourceChanged = u;
-			if (v == null)
+			this.DataSourceChanged = _cachedDataSourceChanged;
+			if (_cachedDataSourceDesignerConfigure == null)
 			{
-				v = new DataSourceDesignerConfigure(ab);
+				_cachedDataSourceDesignerConfigure = new DataSourceDesignerConfigure(ab);
 			}
 			this.DataSourceDesignerConfigure = v;
 			this.InitializeComponent();

@@ -421,7 +421,7 @@ namespace Telerik.WebControls
                 item.GetItemAppearance().Draw(graphic, itemRectangle);
 
                 // Negative values get a vertically flipped label.
-                series.CreateLabel1(series.GetItemLabel(item), itemRectangle, GetVerticalFlipMode(item.YValue));
+                series.CreateItemLabel(series.GetItemLabel(item), itemRectangle, GetVerticalFlipMode(item.YValue));
 
                 startX += pixelStep;
                 itemIndex++;
@@ -940,7 +940,7 @@ namespace Telerik.WebControls
                     if (lineType != 1 || i % 3 == 0)
                     {
                         string label = series.GetItemLabel(item);
-                        series.CreateLabel1(label, GetPointMarkRectangle(Point.Round(ptf), series, series[i]), GetVerticalFlipMode(item.YValue));
+                        series.CreateItemLabel(label, GetPointMarkRectangle(Point.Round(ptf), series, series[i]), GetVerticalFlipMode(item.YValue));
                     }
                     points[i] = ptf;
                     posX += pixelStep;
@@ -982,24 +982,24 @@ namespace Telerik.WebControls
                 }
             }
 
-            int aa = -1;
+            int pointIndex = -1;
 
             foreach (PointF point in points)
             {
-                aa++;
+                pointIndex++;
                 ChartSeriesItem pitem;
                 // Padded Bezier slots beyond the item count reuse the first item for their mark.
-                if (aa >= series.Items.Count)
+                if (pointIndex >= series.Items.Count)
                 {
                     pitem = series.Items[0];
                 }
                 else
                 {
-                    pitem = series.Items[aa];
+                    pitem = series.Items[pointIndex];
                 }
-                if (lineType != 1 || aa % 3 == 0)
+                if (lineType != 1 || pointIndex % 3 == 0)
                 {
-                    DrawPointMark(Point.Round(point), series, pitem, aa, series.PointColor, null);
+                    DrawPointMark(Point.Round(point), series, pitem, pointIndex, series.PointColor, null);
                 }
             }
             p.Dispose();
@@ -1331,7 +1331,7 @@ namespace Telerik.WebControls
                 points[i] = point;
                 posX += pixelStep;
                 string label1 = chartSeries.GetItemLabel(item);
-                chartSeries.CreateLabel1(label1, GetPointMarkRectangle(points[i], chartSeries, chartSeries[index]), GetVerticalFlipMode(item.YValue));
+                chartSeries.CreateItemLabel(label1, GetPointMarkRectangle(points[i], chartSeries, chartSeries[index]), GetVerticalFlipMode(item.YValue));
 
                 // Each segment between consecutive items gets a trapezoid map region down to the
                 // zero line. The region is recorded for the right-hand item.
@@ -1401,7 +1401,7 @@ namespace Telerik.WebControls
                 }
 
                 Rectangle itemRect = new Rectangle(outterX - outterWidth / 2, outterY - outterHigh / 2, outterWidth, outterHigh);
-                series.CreateLabel1(series.GetItemLabel(item), itemRect, LabelFlipMode.None);
+                series.CreateItemLabel(series.GetItemLabel(item), itemRect, LabelFlipMode.None);
                 if (this.parent.mapAreaBuilder != null)
                 {
                     this.parent.mapAreaBuilder.AddPieArea(new Point(outterX, outterY), outterWidth / 2, outterHigh / 2, 0, 360, item.ItemMap.Merge(series.ImageMap), series.Index, i);
@@ -1455,7 +1455,7 @@ namespace Telerik.WebControls
                 }
 
                 int y = _yAxis.GetY(item.YValue);
-                s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(new Point(x, y), s, item), LabelFlipMode.None);
+                s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(new Point(x, y), s, item), LabelFlipMode.None);
                 DrawPointMark(new Point(x, y), s, item, i, Color.Empty, s.Appearance.GetPen());
                 i++;
             }
@@ -1540,7 +1540,7 @@ namespace Telerik.WebControls
                             posX += pixelStep;
                             string label = series.GetItemLabel(series.Items[k]);
 
-                            series.CreateLabel1(label, GetPointMarkRectangle(points[k + 1], series, series[k]), GetVerticalFlipMode(series.Items[k].YValue));
+                            series.CreateItemLabel(label, GetPointMarkRectangle(points[k + 1], series, series[k]), GetVerticalFlipMode(series.Items[k].YValue));
 
                             if (k > 0)
                             {
@@ -1589,7 +1589,7 @@ namespace Telerik.WebControls
                             points[lastIndex - k].Y = (int)ypoints[j - 1, k];
                             posX += pixelStep;
                             string label = series.GetItemLabel(series.Items[k]);
-                            series.CreateLabel1(label, (new Rectangle(points[k].X - 1, points[k].Y - 1, 3, 3)), GetVerticalFlipMode(series.Items[k].YValue));
+                            series.CreateItemLabel(label, (new Rectangle(points[k].X - 1, points[k].Y - 1, 3, 3)), GetVerticalFlipMode(series.Items[k].YValue));
                             if (k > 0)
                             {
                                 polyPoints[0] = points[2 * maxPositions - k];
@@ -1683,7 +1683,7 @@ namespace Telerik.WebControls
                             points[k].Y = (int)(zeroY - relPoints[i, k - 1]);
                             posX += pixelStep;
                             string label = series.GetItemLabel(series.Items[k - 1]);
-                            series.CreateLabel1(label, GetPointMarkRectangle(points[k], series, series[k - 1]), GetVerticalFlipMode(series.Items[k - 1].YValue));
+                            series.CreateItemLabel(label, GetPointMarkRectangle(points[k], series, series[k - 1]), GetVerticalFlipMode(series.Items[k - 1].YValue));
                             if (k > 1)
                             {
                                 polyPoints[0] = new Point(points[k - 1].X, (int)zeroY);
@@ -1732,7 +1732,7 @@ namespace Telerik.WebControls
                             posX += pixelStep;
                             string label = series.GetItemLabel(series.Items[k]);
                             // The label flips when the stacked point lies below the zero line.
-                            series.CreateLabel1(label, GetPointMarkRectangle(points[k], series, series[k]), GetVerticalFlipMode(points[k].Y < zeroY ? 1 : -1));
+                            series.CreateItemLabel(label, GetPointMarkRectangle(points[k], series, series[k]), GetVerticalFlipMode(points[k].Y < zeroY ? 1 : -1));
                             if (k > 0)
                             {
                                 polyPoints[0] = points[2 * maxPositions - k];
@@ -1822,7 +1822,7 @@ namespace Telerik.WebControls
 
                             Rectangle itemRectangle = new Rectangle((int)posX, j, (int)barWidth, sh);
                             yUp = j;
-                            s.CreateLabel1(label, itemRectangle, GetVerticalFlipMode(
+                            s.CreateItemLabel(label, itemRectangle, GetVerticalFlipMode(
                                 item.YValue));
                             if (s.ShadowBlur >= 0 && s.ShadowDistance > 0)
                             {
@@ -1844,7 +1844,7 @@ namespace Telerik.WebControls
                             int sh = (int)(percent * pixelsPerValue);
                             Rectangle itemRectangle = new Rectangle((int)posX, h, (int)barWidth, sh);
                             h += sh;
-                            s.CreateLabel1(label, itemRectangle, GetVerticalFlipMode(item.YValue));
+                            s.CreateItemLabel(label, itemRectangle, GetVerticalFlipMode(item.YValue));
                             if (s.ShadowBlur >= 0 && s.ShadowDistance > 0)
                             {
                                 using (GraphicsPath path = new GraphicsPath())
@@ -1903,23 +1903,23 @@ namespace Telerik.WebControls
                         }
 
                         ChartSeriesItem item = s.Items[k];
-                        double ypoints = s[k].YValue;
+                        double value = s[k].YValue;
                         label = s.GetItemLabel(item);
                         Rectangle itemRectangle;
-                        if (ypoints > 0)
+                        if (value > 0)
                         {
-                            int sh = (int)((ypoints - min) * pixelsPerValue);
+                            int sh = (int)((value - min) * pixelsPerValue);
                             j = yDown - (int)Math.Floor((decimal)sh);
                             itemRectangle = new Rectangle((int)posX, j, (int)barWidth, sh);
                             yDown = j;
-                            s.CreateLabel1(label, itemRectangle, GetVerticalFlipMode(ypoints));
+                            s.CreateItemLabel(label, itemRectangle, GetVerticalFlipMode(value));
                         }
                         else
                         {
-                            int sh = (int)((min - ypoints) * pixelsPerValue);
+                            int sh = (int)((min - value) * pixelsPerValue);
                             itemRectangle = new Rectangle((int)posX, h, (int)barWidth, sh);
                             h += sh;
-                            s.CreateLabel1(label, itemRectangle, GetVerticalFlipMode(ypoints));
+                            s.CreateItemLabel(label, itemRectangle, GetVerticalFlipMode(value));
                         }
 
                         if (s.ShadowBlur >= 0 && s.ShadowDistance > 0)
@@ -2134,7 +2134,7 @@ namespace Telerik.WebControls
                     parent.mapAreaBuilder.AddRectArea(itemRectangle, item.ItemMap.Merge(series.ImageMap), series.Index, itemIndex);
 
                 }
-                series.CreateLabel1(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
+                series.CreateItemLabel(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
                 itemIndex++;
             }
         }
@@ -2174,7 +2174,7 @@ namespace Telerik.WebControls
                     }
                 }
                 item.GetItemAppearance().Draw(graphic, itemRectangle);
-                series.CreateLabel1(series.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(
+                series.CreateItemLabel(series.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(
                     item.YValue));
                 itemIndex++;
                 // In horizontal orientation categories run upward, so each item moves up by one
@@ -2215,7 +2215,7 @@ namespace Telerik.WebControls
                     width = Math.Abs(_yAxis.GetZeroX() - _yAxis.GetX(item.YValue2));
                 }
                 Rectangle itemRectangle = new Rectangle(x - width / 2, y - height / 2, width, height);
-                series.CreateLabel1(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
+                series.CreateItemLabel(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
                 if (this.parent.mapAreaBuilder != null)
                 {
                     parent.mapAreaBuilder.AddPieArea(new Point(x, y), width / 2, height / 2, 0, 360, item.ItemMap.Merge(series.ImageMap), series.Index, i);
@@ -2286,7 +2286,7 @@ namespace Telerik.WebControls
                     }
                 }
                 item.GetItemAppearance().Draw(graphic, itemRectangle);
-                series.CreateLabel1(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
+                series.CreateItemLabel(series.GetItemLabel(item), itemRectangle, LabelFlipMode.None);
 
                 if (this.parent.mapAreaBuilder != null)
                 {
@@ -2316,7 +2316,7 @@ namespace Telerik.WebControls
                 label = series.GetItemLabel(item);
                 if (lineType != 1 || i % 3 == 0)
                 {
-                    series.CreateLabel1(label, GetPointMarkRectangle(Point.Ceiling(points[i]), series, item), LabelFlipMode.None);
+                    series.CreateItemLabel(label, GetPointMarkRectangle(Point.Ceiling(points[i]), series, item), LabelFlipMode.None);
                 }
 
                 i++;
@@ -2354,23 +2354,23 @@ namespace Telerik.WebControls
                 }
             }
 
-            int aa = -1;
+            int pointIndex = -1;
 
             foreach (PointF point in points)
             {
-                aa++;
+                pointIndex++;
                 ChartSeriesItem pitem;
-                if (aa >= series.Items.Count)
+                if (pointIndex >= series.Items.Count)
                 {
                     pitem = series.Items[0];
                 }
                 else
                 {
-                    pitem = series.Items[aa];
+                    pitem = series.Items[pointIndex];
                 }
-                if (lineType != 1 || aa % 3 == 0)
+                if (lineType != 1 || pointIndex % 3 == 0)
                 {
-                    DrawPointMark(Point.Round(point), series, pitem, aa, series.PointColor, null);
+                    DrawPointMark(Point.Round(point), series, pitem, pointIndex, series.PointColor, null);
                 }
             }
         }
@@ -2417,7 +2417,7 @@ namespace Telerik.WebControls
                 }
                 DrawPointMark(p, s, item, i, Color.Empty, s.Appearance.GetPen());
 
-                s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(p, s, item), LabelFlipMode.None);
+                s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(p, s, item), LabelFlipMode.None);
                 startY -= pixelStep;
                 i++;
             }
@@ -2432,30 +2432,30 @@ namespace Telerik.WebControls
             double[] arrNegative = new double[positionsCount];
 
             int zeroX = _yAxis.GetZeroX();
-            double xpoints;
-            int pixelPerBar = (int)(0);
+            double barLength;
+            int stackOffset = 0;
             float pixelStep = _xAxis.GetPixelStep();
             foreach (ChartSeries s in this._seriesCollection)
             {
                 if (s.Type == ChartSeriesType.StackedBar)
                 {
                     int itemIndex = 0;
-                    float dummy = startY;
+                    float barY = startY;
                     foreach (ChartSeriesItem item in s.Items)
                     {
-                        xpoints = item.YValue * _yAxis.PixelsPerValue;
+                        barLength = item.YValue * _yAxis.PixelsPerValue;
                         Rectangle itemRectangle;
-                        if (xpoints >= 0)
+                        if (barLength >= 0)
                         {
-                            pixelPerBar = (int)arrPositive[itemIndex];
-                            arrPositive[itemIndex] += xpoints;
-                            itemRectangle = new Rectangle(pixelPerBar + zeroX, (int)dummy, (int)xpoints, (int)barWidth);
+                            stackOffset = (int)arrPositive[itemIndex];
+                            arrPositive[itemIndex] += barLength;
+                            itemRectangle = new Rectangle(stackOffset + zeroX, (int)barY, (int)barLength, (int)barWidth);
                         }
                         else
                         {
-                            pixelPerBar = (int)arrNegative[itemIndex];
-                            arrNegative[itemIndex] += xpoints;
-                            itemRectangle = new Rectangle((int)(pixelPerBar + zeroX + xpoints), (int)dummy, (int)(-xpoints), (int)barWidth);
+                            stackOffset = (int)arrNegative[itemIndex];
+                            arrNegative[itemIndex] += barLength;
+                            itemRectangle = new Rectangle((int)(stackOffset + zeroX + barLength), (int)barY, (int)(-barLength), (int)barWidth);
                         }
                         if (this.parent.mapAreaBuilder != null)
                         {
@@ -2470,9 +2470,9 @@ namespace Telerik.WebControls
                             }
                         }
                         item.GetItemAppearance().Draw(graphic, itemRectangle);
-                        s.CreateLabel1(s.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(
-                           xpoints));
-                        dummy -= pixelStep; ;
+                        s.CreateItemLabel(s.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(
+                           barLength));
+                        barY -= pixelStep;
                         itemIndex++;
                     }
                 }
@@ -2517,15 +2517,15 @@ namespace Telerik.WebControls
                         Rectangle itemRectangle;
                         if (pixelRatio >= 0)
                         {
-                            int dummy = (int)positiveAreas[itemIndex];
+                            int stackOffset = (int)positiveAreas[itemIndex];
                             positiveAreas[itemIndex] += pixelRatio;
-                            itemRectangle = new Rectangle(dummy + zeroX, (int)pixelMovement, (int)pixelRatio, (int)barWidth);
+                            itemRectangle = new Rectangle(stackOffset + zeroX, (int)pixelMovement, (int)pixelRatio, (int)barWidth);
                         }
                         else
                         {
-                            int dummy = (int)negativeAreas[itemIndex];
+                            int stackOffset = (int)negativeAreas[itemIndex];
                             negativeAreas[itemIndex] += pixelRatio;
-                            itemRectangle = new Rectangle((int)(dummy + zeroX + pixelRatio), (int)pixelMovement, (int)(-pixelRatio), (int)barWidth);
+                            itemRectangle = new Rectangle((int)(stackOffset + zeroX + pixelRatio), (int)pixelMovement, (int)(-pixelRatio), (int)barWidth);
                         }
                         if (this.parent.mapAreaBuilder != null)
                         {
@@ -2540,7 +2540,7 @@ namespace Telerik.WebControls
                             }
                         }
                         item.GetItemAppearance().Draw(graphic, itemRectangle);
-                        s.CreateLabel1(s.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(pixelRatio));
+                        s.CreateItemLabel(s.GetItemLabel(item), itemRectangle, GetHorizontalFlipMode(pixelRatio));
                         pixelMovement -= pixelStep;
                         itemIndex++;
                     }
@@ -2561,7 +2561,7 @@ namespace Telerik.WebControls
             {
                 points[index].X = _yAxis.GetX(item.YValue);
                 points[index].Y = (int)posY;
-                chartSeries.CreateLabel1(chartSeries.GetItemLabel(item), GetPointMarkRectangle(points[index], chartSeries, item), GetHorizontalFlipMode(
+                chartSeries.CreateItemLabel(chartSeries.GetItemLabel(item), GetPointMarkRectangle(points[index], chartSeries, item), GetHorizontalFlipMode(
                    item.YValue));
 
                 if (index > 0)
@@ -2644,7 +2644,7 @@ namespace Telerik.WebControls
                         }
                         points[itemIndex].X = value;
                         points[itemIndex].Y = (int)posY;
-                        s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(points[itemIndex], s, item), GetHorizontalFlipMode(points[itemIndex].X < zeroX ? -1 : 1));
+                        s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(points[itemIndex], s, item), GetHorizontalFlipMode(points[itemIndex].X < zeroX ? -1 : 1));
 
                         if (itemIndex > 0)
                         {
@@ -2772,8 +2772,8 @@ namespace Telerik.WebControls
                         }
                         item.relativeValue = (item.YValue / sums[itemIndex]);
                         points[itemIndex].Y = (int)posY;
-                        int dummy = points[itemIndex].X < zeroX ? -1 : 1;
-                        s.CreateLabel1(s.GetItemLabel(item), GetPointMarkRectangle(points[itemIndex], s, item), GetHorizontalFlipMode(dummy));
+                        int side = points[itemIndex].X < zeroX ? -1 : 1;
+                        s.CreateItemLabel(s.GetItemLabel(item), GetPointMarkRectangle(points[itemIndex], s, item), GetHorizontalFlipMode(side));
 
                         if (itemIndex > 0)
                         {
@@ -2990,7 +2990,7 @@ namespace Telerik.WebControls
             foreach (ChartSeries s in this._seriesCollection)
             {
                 s.DrawLabels(graphic);
-                s.DrawLabels1(graphic, plotRectangle);
+                s.DrawItemLabels(graphic, plotRectangle);
             }
         }
         #endregion

@@ -289,10 +289,10 @@ namespace Telerik.WebControls
 			RectangleF bounds = regions[0].GetBounds(graphics);
 			// Extra width for fonts larger than 6pt, half the size above 6 with the fraction
 			// dropped. Example: 14pt gives (14-6)/2 = 4px; 8pt or less gives nothing.
-			int okr = (int)((stringFont.Size - 6f)/2);
-			if(okr > 0)
+			int extraWidth = (int)((stringFont.Size - 6f)/2);
+			if(extraWidth > 0)
 			{
-				bounds.Width = bounds.Width + okr;
+				bounds.Width = bounds.Width + extraWidth;
 			}
 			
 			return Rectangle.Round(bounds);

@@ -302,9 +302,9 @@ namespace Telerik.WebControls
 				BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex - 1] = selItem;
 				BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex] = upItem;
 				object selectedItem = lbDataXAxisItems.SelectedItem;
-				object ultem = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1];
+				object itemAbove = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1];
 				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1] = selectedItem;
-				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = ultem;
+				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = itemAbove;
 				lbDataXAxisItems.SelectedIndex = lbDataXAxisItems.SelectedIndex - 1;
 				BaseChart.designer.UpdateGraphics();
 			}
@@ -320,9 +320,9 @@ namespace Telerik.WebControls
 				BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex + 1] = selItem;
 				BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex] = downItem;
 				object selectedItem = lbDataXAxisItems.SelectedItem;
-				object ditem = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1];
+				object itemBelow = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1];
 				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1] = selectedItem;
-				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = ditem;
+				lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = itemBelow;
 				lbDataXAxisItems.SelectedIndex = lbDataXAxisItems.SelectedIndex + 1;
 				BaseChart.designer.UpdateGraphics();
 			}

@@ -127,10 +127,10 @@ namespace Telerik.WebControls.Design.Wizard
                 // The list entries are swapped while SelectedIndex still points at the original
                 // slot, and the selection is moved only afterwards. Moving it earlier would shift
                 // the indices used by the swap.
-                object obj1 = lbDataXAxisItems.SelectedItem;
-                object obj0 = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1];
-                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1] = obj1;
-                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = obj0;
+                object selectedItem = lbDataXAxisItems.SelectedItem;
+                object itemAbove = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1];
+                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex - 1] = selectedItem;
+                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = itemAbove;
                 lbDataXAxisItems.SelectedIndex = lbDataXAxisItems.SelectedIndex - 1;
 
                 this.BaseChart.Designer.UpdateDesignTimeHtml();
@@ -151,10 +151,10 @@ namespace Telerik.WebControls.Design.Wizard
                 this.BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex + 1] = axisitem;
                 this.BaseChart.XAxis.Items[lbDataXAxisItems.SelectedIndex] = axisitemNext;
 
-                object obj1 = lbDataXAxisItems.SelectedItem;
-                object obj0 = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1];
-                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1] = obj1;
-                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = obj0;
+                object selectedItem = lbDataXAxisItems.SelectedItem;
+                object itemBelow = lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1];
+                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex + 1] = selectedItem;
+                lbDataXAxisItems.Items[lbDataXAxisItems.SelectedIndex] = itemBelow;
                 lbDataXAxisItems.SelectedIndex = lbDataXAxisItems.SelectedIndex + 1;
 
                 this.BaseChart.Designer.UpdateDesignTimeHtml();

@@ -147,7 +147,7 @@ namespace Telerik.WebControls.Design.Wizard
         /// The index must be 0–4. Other values, including -1 when nothing is selected, throw
         /// IndexOutOfRange.
         /// </summary>
-        private ImageFormat GetImageFormat(int imageFormat)
+        private ImageFormat GetImageFormat(int index)
         {
             ImageFormat[] imageFormatArray = 
                 new ImageFormat[5] 
@@ -156,7 +156,7 @@ namespace Telerik.WebControls.Design.Wizard
                       ImageFormat.Gif, 
                       ImageFormat.Bmp,
                       ImageFormat.Tiff };
-            return imageFormatArray[imageFormat];
+            return imageFormatArray[index];
         }
 
         /// <summary>

@@ -285,8 +285,8 @@ namespace Telerik.WebControls.ChartUtilities.Design.Designers
 
         public void GetChartWizardForm() {
             // The wizard edits the chart directly, not a copy.
-            Telerik.WebControls.Design.Wizard.RadChartComponentEditor rse = new Telerik.WebControls.Design.Wizard.RadChartComponentEditor();
-            rse.EditComponent(baseControl);
+            Telerik.WebControls.Design.Wizard.RadChartComponentEditor editor = new Telerik.WebControls.Design.Wizard.RadChartComponentEditor();
+            editor.EditComponent(baseControl);
         }
 
         public void ConfigureData()
