@@ -186,7 +186,7 @@ namespace Renlaza.AVS.WebConfigurator
                     // UnProtectSection saves a decrypted section at once, so the XmlDocument load
                     // below sees the decrypted contents; a file with nothing to decrypt is not written.
 
-                    confiles = confile.ExeConfigFilename.ToString();
+                    confiles = confile.ExeConfigFilename;
                     // The license address is read from the raw XML. The database values are read
                     // through the Configuration object.
                     this.configFile.Load(confile.ExeConfigFilename);

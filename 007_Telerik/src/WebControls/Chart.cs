@@ -1015,15 +1015,15 @@ namespace Telerik.WebControls
 
             if (rotationAngle >= 0 && rotationAngle <= Math.PI / 4)
             {
-                return new Point((int)(endPoint.X), (int)(endPoint.Y - labelSize.Height / 2.0));
+                return new Point(endPoint.X, (int)(endPoint.Y - labelSize.Height / 2.0));
             }
             else if (rotationAngle > Math.PI / 4 && rotationAngle <= Math.PI / 2)
             {
-                return new Point((int)(endPoint.X), (int)(endPoint.Y));
+                return new Point(endPoint.X, endPoint.Y);
             }
             else if (rotationAngle > Math.PI / 2 && rotationAngle <= 3.0 * Math.PI / 4)
             {
-                return new Point((int)(endPoint.X - labelSize.Width), (int)(endPoint.Y));
+                return new Point((int)(endPoint.X - labelSize.Width), endPoint.Y);
             }
             else if (rotationAngle > 3.0 * Math.PI / 4 && rotationAngle <= Math.PI)
             {
@@ -1039,11 +1039,11 @@ namespace Telerik.WebControls
             }
             else if (rotationAngle > 3.0 * Math.PI / 2 && rotationAngle <= 7.0 * Math.PI / 4)
             {
-                return new Point((int)(endPoint.X), (int)(endPoint.Y - labelSize.Height));
+                return new Point(endPoint.X, (int)(endPoint.Y - labelSize.Height));
             }
             else if (rotationAngle > 7.0 * Math.PI / 4 && rotationAngle <= 2.0 * Math.PI)
             {
-                return new Point((int)(endPoint.X), (int)(endPoint.Y - labelSize.Height / 2.0));
+                return new Point(endPoint.X, (int)(endPoint.Y - labelSize.Height / 2.0));
             }
             else
             {
@@ -1078,7 +1078,7 @@ namespace Telerik.WebControls
             // Example: values 1, 1 and 2 sum to 4, giving 90 degrees per unit and slices of 90, 90
             // and 180.
             float degreesPerPart = (float)(360 / sum);
-            Point centerPoint = new Point((int)(plotRectangle.Left + (plotRectangle.Width / 2)), (int)(plotRectangle.Top + (plotRectangle.Height / 2)));
+            Point centerPoint = new Point(plotRectangle.Left + (plotRectangle.Width / 2), plotRectangle.Top + (plotRectangle.Height / 2));
             Point newCenterPoint;
             newCenterPoint = new Point();
             PointF startLabelPoint = new PointF();
@@ -2155,11 +2155,11 @@ namespace Telerik.WebControls
 
                 if (vertex > 0)
                 {
-                    itemRectangle = new Rectangle((int)zeroX, (int)startY, (int)(vertex), (int)barWidth);
+                    itemRectangle = new Rectangle((int)zeroX, (int)startY, vertex, (int)barWidth);
                 }
                 else
                 {
-                    itemRectangle = new Rectangle((int)zeroX + vertex, (int)startY, (int)(-vertex), (int)barWidth);
+                    itemRectangle = new Rectangle((int)zeroX + vertex, (int)startY, -vertex, (int)barWidth);
                 }
                 if (this.parent.mapAreaBuilder != null)
                 {
@@ -2273,7 +2273,7 @@ namespace Telerik.WebControls
                 }
 
                 // The length may be negative, and AdjustRect normalises it.
-                itemHeight = (int)(finish - start);
+                itemHeight = finish - start;
 
                 Rectangle itemRectangle = new Rectangle((int)start, (int)startY, itemHeight, (int)barWidth);
                 AdjustRect(ref itemRectangle);
@@ -3492,7 +3492,7 @@ namespace Telerik.WebControls
                 }
                 else
                 {
-                    newSeries = designTimeSeriesCollection[i] as ChartSeries;
+                    newSeries = designTimeSeriesCollection[i];
                     newSeries.CopyFrom(s);
                 }
 

@@ -192,10 +192,10 @@ namespace Telerik.WebControls
                     switch (m_textDirection)
                     {
                         case ChartTextDirection.Left:
-                            p.X = (int)rectangle.Left;
+                            p.X = rectangle.Left;
                             break;
                         case ChartTextDirection.Normal:
-                            p.X = (int)rectangle.Left;
+                            p.X = rectangle.Left;
                             break;
                         case ChartTextDirection.Right:
                             // Rotating by 90 degrees puts the text to the left of the anchor, so
@@ -229,7 +229,7 @@ namespace Telerik.WebControls
                     {
                         case ChartTextDirection.Right:
                             // HSpacing is subtracted once, in the shared step below.
-                            p.X = (int)(rectangle.Right);
+                            p.X = rectangle.Right;
                             break;
                         case ChartTextDirection.Left:
                             p.X = (int)(rectangle.Right - size.Height);
@@ -255,10 +255,10 @@ namespace Telerik.WebControls
                             p.Y = (int)(rectangle.Top + size.Width);
                             break;
                         case ChartTextDirection.Normal:
-                            p.Y = (int)rectangle.Top;
+                            p.Y = rectangle.Top;
                             break;
                         case ChartTextDirection.Right:
-                            p.Y = (int)rectangle.Top;
+                            p.Y = rectangle.Top;
                             break;
                     }
 					p.Y += m_vOffset;
@@ -284,7 +284,7 @@ namespace Telerik.WebControls
                     switch (m_textDirection)
                     {
                         case ChartTextDirection.Left:
-                            p.Y = (int)rectangle.Bottom;
+                            p.Y = rectangle.Bottom;
                             break;
                         case ChartTextDirection.Normal:
                             p.Y = (int)(rectangle.Bottom - size.Height);

@@ -1080,9 +1080,9 @@ namespace Telerik.WebControls
 			{
 				if(Items.Count > 0)
 				{
-					ChartAxisItem item = (ChartAxisItem)Items[0];
+					ChartAxisItem item = Items[0];
 					m_minValue = Convert.ToDouble(item.Label);
-					item = (ChartAxisItem)Items[Items.Count - 1];
+					item = Items[Items.Count - 1];
 					m_maxValue = Convert.ToDouble(item.Label);
 					minAxisValue = m_minValue;
 					maxAxisValue = m_maxValue;
@@ -1373,8 +1373,7 @@ namespace Telerik.WebControls
 				return plotRect.Left;
 			}
 				
-			int retVal = (int)(plotRect.Left+(val-minAxisValue)*PixelsPerValue);
-			return retVal;
+			return (int)(plotRect.Left+(val-minAxisValue)*PixelsPerValue);
 		}
 
 		/// <summary>
@@ -1521,9 +1520,9 @@ namespace Telerik.WebControls
 				m_minValue = DefaultMinValue;
 				m_maxValue = DefaultMaxValue;
 				m_step = DefaultStep;
-				dMinValue = (decimal)(double)m_minValue;
-				dMaxValue = (decimal)(double)m_maxValue;
-				dStep = (decimal)(double)m_step;	
+				dMinValue = (decimal)m_minValue;
+				dMaxValue = (decimal)m_maxValue;
+				dStep = (decimal)m_step;	
 			}
 
 			// Both flags start true and are cleared by the generated values. A range that crosses

@@ -130,8 +130,7 @@ namespace Telerik.WebControls
 			// The axis is stored so CreateInstance can reach the chart. This means the context
 			// must be non-null and its Instance must be a ChartAxis.
 			this.axis = (ChartAxis)context.Instance;
-			object r = base.EditValue (context, isp, value);
-			return r;
+			return base.EditValue (context, isp, value);
 		}
 
 		protected override object CreateInstance(Type itemType)

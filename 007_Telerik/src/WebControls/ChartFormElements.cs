@@ -349,8 +349,7 @@ namespace Telerik.WebControls
 				case FillStyle.Hatch :
 					// MainColor draws the hatch lines and SecondColor fills the background behind
 					// them.
-					HatchBrush hbr = new HatchBrush(_hatchFill.HatchStyle, _colors.MainColor, _colors.SecondColor);
-					return hbr;
+					return new HatchBrush(_hatchFill.HatchStyle, _colors.MainColor, _colors.SecondColor);
 				case FillStyle.Gradient :
 				case FillStyle.Linear :
 					br = GetGradientBrush(rect);

@@ -28,9 +28,7 @@ namespace Telerik.WebControls
 			// is open, can scan its existing palettes.
 			chart = (RadChart)(context.Instance);
 
-			object result = base.EditValue(context, isp, value);
-
-			return result;
+			return base.EditValue(context, isp, value);
 		}
 
 		protected override object CreateInstance(Type itemType)

@@ -873,7 +873,7 @@ namespace Telerik.WebControls
 					// left edge.
 					if (this._position.X <= 0)
 					{
-						Chart.Margins.Left = new System.Web.UI.WebControls.Unit(((float)sizes[0] + (BorderWidth * 3)), System.Web.UI.WebControls.UnitType.Pixel);
+						Chart.Margins.Left = new System.Web.UI.WebControls.Unit((sizes[0] + (BorderWidth * 3)), System.Web.UI.WebControls.UnitType.Pixel);
 
 						this._position.X = Convert.ToInt32(BorderWidth * 3);
 					}

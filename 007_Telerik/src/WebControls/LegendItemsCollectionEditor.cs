@@ -45,8 +45,7 @@ namespace Telerik.WebControls
 		protected override object CreateInstance(Type itemType)
 		{
 			// itemType is ignored; new entries are always blank ChartLegendItem objects.
-			object o = new ChartLegendItem();
-			return o;
+			return new ChartLegendItem();
 		}
 
 

@@ -26,9 +26,7 @@ namespace Telerik.WebControls
 		{
 			chart = (RadChart)(context.Instance);
 
-			object result = base.EditValue(context, isp, value);
-
-			return result;
+			return base.EditValue(context, isp, value);
 		}
 
 		/// <summary>

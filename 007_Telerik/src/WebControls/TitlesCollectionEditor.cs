@@ -25,9 +25,7 @@ namespace Telerik.WebControls
 		{
 			_radchart = (RadChart)(context.Instance);
 
-			object result = base.EditValue(context, isp, value);
-
-			return result;
+			return base.EditValue(context, isp, value);
 		}
 
 		/// <summary>
@@ -60,8 +58,7 @@ namespace Telerik.WebControls
 					String defaultName = "r.a.d.chart title " + nameNumber;
 					// The number that made the name free is also passed as the second constructor
 					// argument.
-					ChartTitle master = new ChartTitle(defaultName, nameNumber);
-					return master;
+					return new ChartTitle(defaultName, nameNumber);
 				}
 				else
 				{

@@ -772,7 +772,7 @@ namespace Telerik.WebControls.Design.Wizard
 			try
 			{
 				// The selected palette name is stored; "(None)" (item 0) is stored as an empty Palette.
-				this.SetNewValue(typeof(RadChart), "Palette", this.BaseChart, (this.lbSeriesPalette.SelectedIndex == 0) ? string.Empty : (string) this.lbSeriesPalette.SelectedItem.ToString());
+				this.SetNewValue(typeof(RadChart), "Palette", this.BaseChart, (this.lbSeriesPalette.SelectedIndex == 0) ? string.Empty : this.lbSeriesPalette.SelectedItem.ToString());
 				this.drawPreview();
 			}
 			catch(Exception ex)

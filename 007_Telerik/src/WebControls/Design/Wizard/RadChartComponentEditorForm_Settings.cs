@@ -87,7 +87,7 @@ namespace Telerik.WebControls.Design.Wizard
             }
             catch
             {
-                _newTransparency = System.Convert.ToByte(this.BaseChart.ShadowColor.A);
+                _newTransparency = this.BaseChart.ShadowColor.A;
                 tbShadowColorTransparency.Text = _newTransparency.ToString();
             }
             PropertyDescriptorCollection pdC = TypeDescriptor.GetProperties(typeof(RadChart));
@@ -101,7 +101,7 @@ namespace Telerik.WebControls.Design.Wizard
             }
             catch
             {
-                Color _newDefaultColor = Color.FromArgb((int)180, this.BaseChart.ShadowColor);
+                Color _newDefaultColor = Color.FromArgb(180, this.BaseChart.ShadowColor);
                 pdC["ShadowColor"].SetValue(this.BaseChart, _newDefaultColor);
             }
             // The button is refreshed from the chart so it shows the color that was actually
@@ -274,7 +274,7 @@ namespace Telerik.WebControls.Design.Wizard
             }
             catch
             {
-                pdC["ShadowBlur"].SetValue(this.BaseChart, (int)0);
+                pdC["ShadowBlur"].SetValue(this.BaseChart, 0);
             }
 
         }
