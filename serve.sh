@@ -33,7 +33,7 @@ esac
 stop
 mkdir -p "$run/temp"
 # the pages' SQLite files are built again from their SQL text at first open
-find 003_TelerikChartExamplesCS/src 005_TelerikChartExamplesVB/src -name '*.db' -delete
+find Telerik.ChartExamplesCS/src Telerik.ChartExamplesVB/src -name '*.db' -delete
 
 cat > "$run/nginx.conf" <<EOF
 worker_processes 1;
@@ -55,8 +55,8 @@ http {
     # the C# site's ImageMaps links use a ChartTypes/ layout; its chart-type pages stand in /cs/
     location ~ ^/ChartTypes/(\w+/DefaultCS\.aspx)\$ { return 302 /cs/\$1; }
     location /feed/ { alias $root/stubs/feed/; types { application/rss+xml rss; } }
-    location /cs/ { alias $root/003_TelerikChartExamplesCS/src/; include $run/fastcgi.conf; }
-    location /vb/ { alias $root/005_TelerikChartExamplesVB/src/; include $run/fastcgi.conf; }
+    location /cs/ { alias $root/Telerik.ChartExamplesCS/src/; include $run/fastcgi.conf; }
+    location /vb/ { alias $root/Telerik.ChartExamplesVB/src/; include $run/fastcgi.conf; }
   }
 }
 EOF
@@ -69,7 +69,7 @@ fastcgi_param PATH_INFO "";
 EOF
 
 export MONO_IOMAP=all
-nohup fastcgi-mono-server4 --applications=/cs:"$root/003_TelerikChartExamplesCS/src",/vb:"$root/005_TelerikChartExamplesVB/src" \
+nohup fastcgi-mono-server4 --applications=/cs:"$root/Telerik.ChartExamplesCS/src",/vb:"$root/Telerik.ChartExamplesVB/src" \
   --socket=tcp:127.0.0.1:$fcgi > "$run/fastcgi.log" 2>&1 &
 echo $! > "$run/fastcgi.pid"
 nginx -e "$run/nginx-error.log" -p "$run" -c "$run/nginx.conf"

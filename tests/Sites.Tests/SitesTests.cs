@@ -100,7 +100,7 @@ namespace Sites.Tests
 
         public static IEnumerable<object[]> Pages()
         {
-            foreach (string site in new[] { "cs:003_TelerikChartExamplesCS/src", "vb:005_TelerikChartExamplesVB/src" })
+            foreach (string site in new[] { "cs:Telerik.ChartExamplesCS/src", "vb:Telerik.ChartExamplesVB/src" })
             {
                 string dir = Path.Combine(Host.Root, site.Split(':')[1]);
                 foreach (string file in Directory.GetFiles(dir, "*.aspx", SearchOption.AllDirectories).Where(f => Regex.IsMatch(f, "Default(CS|VB).aspx$")).OrderBy(f => f))
@@ -207,7 +207,7 @@ namespace Sites.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "sites-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(Host.Root, "003_TelerikChartExamplesCS/src", sql), Path.Combine(dir, "data.sql"));
+            File.Copy(Path.Combine(Host.Root, "Telerik.ChartExamplesCS/src", sql), Path.Combine(dir, "data.sql"));
             OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(dir, "data.mdb"));
             connection.Open();
             return connection;

@@ -1,1 +1,0 @@
-../../../../003_TelerikChartExamplesCS/src/DrillDown/data.sql

@@ -1,1 +1,0 @@
-../../../../003_TelerikChartExamplesCS/src/DrillDown2/data.sql

@@ -1,1 +1,0 @@
-../../../../003_TelerikChartExamplesCS/src/DatabaseBinding/chart.sql

@@ -1,0 +1,1 @@
+../../../../Telerik.ChartExamplesCS/src/DrillDown2/data.sql

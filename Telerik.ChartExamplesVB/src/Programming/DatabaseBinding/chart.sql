@@ -1,0 +1,1 @@
+../../../../Telerik.ChartExamplesCS/src/DatabaseBinding/chart.sql
