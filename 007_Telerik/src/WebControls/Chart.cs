@@ -2338,11 +2338,9 @@ namespace Telerik.WebControls
 
                     case 1:
                         {
-                            // DrawBeziers needs 3n+1 points, so only the longest such prefix is drawn.
-                            PointF[] bezierPoints = new PointF[points.Length - (points.Length - 1) % 3];
-                            if (bezierPoints.Length >= 4)
+                            PointF[] bezierPoints = GetBezierPoints(points);
+                            if (bezierPoints != null)
                             {
-                                Array.Copy(points, bezierPoints, bezierPoints.Length);
                                 graphic.DrawBeziers(pen, bezierPoints);
                             }
                         }
@@ -2373,6 +2371,21 @@ namespace Telerik.WebControls
                     DrawPointMark(Point.Round(point), series, pitem, pointIndex, series.PointColor, null);
                 }
             }
+        }
+
+        /// <summary>
+        /// DrawBeziers and AddBeziers need 3n+1 points, so a Bezier line keeps the longest such
+        /// prefix of its points; fewer than 4 points give null.
+        /// </summary>
+        internal static PointF[] GetBezierPoints(PointF[] points)
+        {
+            PointF[] bezierPoints = new PointF[points.Length - (points.Length - 1) % 3];
+            if (bezierPoints.Length < 4)
+            {
+                return null;
+            }
+            Array.Copy(points, bezierPoints, bezierPoints.Length);
+            return bezierPoints;
         }
 
         private void DrawHPointSeriesShadow(ChartSeries s)

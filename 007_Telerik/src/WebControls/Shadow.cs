@@ -130,13 +130,11 @@ namespace Telerik.WebControls
 				switch (lineType)
 				{
 					case 1:
-						// AddBeziers needs 3n+1 points, so only the longest such prefix casts a shadow.
-						PointF[] bezierPoints = new PointF[points.Length - (points.Length - 1) % 3];
-						if (bezierPoints.Length < 4)
+						PointF[] bezierPoints = Chart.GetBezierPoints(points);
+						if (bezierPoints == null)
 						{
 							return;
 						}
-						Array.Copy(points, bezierPoints, bezierPoints.Length);
 						path.AddBeziers(bezierPoints);
 						break;
 					case 2:
