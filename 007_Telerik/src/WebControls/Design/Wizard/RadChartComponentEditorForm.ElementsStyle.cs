@@ -140,7 +140,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 			if (sIndex >= 0)
 			{
-				this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.Series[sIndex].Appearance, (int)Enum.Parse(typeof(System.Drawing.Drawing2D.HatchStyle), this.cbElementsSeriesHatchStyle.SelectedItem.ToString())); 
+				this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.Series[sIndex].Appearance, SelectedHatchStyle(this.cbElementsSeriesHatchStyle)); 
 			}
 		}
 

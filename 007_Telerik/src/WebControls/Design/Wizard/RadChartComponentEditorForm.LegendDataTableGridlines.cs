@@ -762,7 +762,7 @@ namespace Telerik.WebControls.Design.Wizard
 		/// </summary>
 		private void cbDataTableBgHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			SetNewValue(typeof(ChartRectShape), "HatchStyle", BaseChart.DataTable.Background, (int)Enum.Parse(typeof(HatchStyle), cbDataTableBgHatchStyle.SelectedItem.ToString()));
+			SetNewValue(typeof(ChartRectShape), "HatchStyle", BaseChart.DataTable.Background, SelectedHatchStyle(cbDataTableBgHatchStyle));
 		}
 		#endregion
 

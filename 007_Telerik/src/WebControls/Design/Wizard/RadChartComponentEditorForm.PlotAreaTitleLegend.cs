@@ -98,7 +98,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void cbPlotAreaHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			this.SetNewValue(typeof(ChartPlotArea), "HatchStyle", this.BaseChart.PlotArea, (int)Enum.Parse(typeof(HatchStyle), this.cbPlotAreaHatchStyle.SelectedItem.ToString()) );
+			this.SetNewValue(typeof(ChartPlotArea), "HatchStyle", this.BaseChart.PlotArea, SelectedHatchStyle(this.cbPlotAreaHatchStyle) );
 		}
 
 		private void cbxPlotAreaGradientFocus_CheckedChanged(object sender, System.EventArgs e)
@@ -321,7 +321,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void cbTitleHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.ChartTitle.Background, (int)Enum.Parse(typeof(HatchStyle), this.cbTitleHatchStyle.SelectedItem.ToString()) );		
+			this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.ChartTitle.Background, SelectedHatchStyle(this.cbTitleHatchStyle) );		
 		}
 
 		/// <summary>
@@ -673,7 +673,7 @@ namespace Telerik.WebControls.Design.Wizard
 
 		private void cbLegendHatchStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.Legend.Background, (int)Enum.Parse(typeof(HatchStyle), this.cbLegendHatchStyle.SelectedItem.ToString()) );		
+			this.SetNewValue(typeof(ChartRectShape), "HatchStyle", this.BaseChart.Legend.Background, SelectedHatchStyle(this.cbLegendHatchStyle) );		
 		}
 
 		/// <summary>

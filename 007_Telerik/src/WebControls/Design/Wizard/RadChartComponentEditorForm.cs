@@ -254,6 +254,14 @@ namespace Telerik.WebControls.Design.Wizard
             item.SelectedIndexChanged += eventMethod;        
         }
         /// <summary>
+        /// The hatch style chosen in a combo that FillComboBox filled with the style names. Several
+        /// names share a value, so the style is parsed from its name, not taken from the position.
+        /// </summary>
+        private static int SelectedHatchStyle(System.Windows.Forms.ComboBox item)
+        {
+            return (int)Enum.Parse(typeof(System.Drawing.Drawing2D.HatchStyle), item.SelectedItem.ToString());
+        }
+        /// <summary>
         /// Loads every tab's controls from BaseChart. Reset calls it again after reloading the
         /// snapshot.
         /// </summary>

@@ -133,7 +133,7 @@ namespace Telerik.WebControls.Design.Wizard
 
         private void cbBackgroundHatchStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetNewValue(typeof(ChartBackground), "HatchStyle", this.BaseChart.Background, (int)Enum.Parse(typeof(HatchStyle), cbBackgroundHatchStyle.SelectedItem.ToString()));
+            SetNewValue(typeof(ChartBackground), "HatchStyle", this.BaseChart.Background, SelectedHatchStyle(cbBackgroundHatchStyle));
         }
 
         private void cbxBackgroundGradientFocus_CheckedChanged(object sender, EventArgs e)
