@@ -56,7 +56,7 @@ namespace Renlaza.AVS.WebConfigurator
         /// <summary>
         /// Expresion regular para webservice
         /// </summary>
-        private const string RegexWebService = "^(http|https)\\://[a-zA-Z0-9\\-\\.](:[a-zA-Z0-9]*)?/?([a-zA-Z0-9\\-\\._\\?\\,\\'/\\\\\\+&amp;%\\$#\\=~])*\\.asmx$";
+        private const string RegexWebService = "^(http|https)\\://[a-zA-Z0-9\\-\\.]+(:[a-zA-Z0-9]*)?/?([a-zA-Z0-9\\-\\._\\?\\,\\'/\\\\\\+&amp;%\\$#\\=~])*\\.asmx$";
 
         /// <summary>
         /// Proteccion de secciones mediante llave de maquina
@@ -94,6 +94,7 @@ namespace Renlaza.AVS.WebConfigurator
             // The folder path is joined to the file name with no separator added, so the caller
             // must pass it with a trailing one: "C:\site\" becomes "C:\site\Web.config".
             filePath += "Web.config";
+            this.CleanTextFields();
             if (File.Exists(filePath))
             {
                 // GetData and the save handler read the file location from this key, so it must be
@@ -103,8 +104,6 @@ namespace Renlaza.AVS.WebConfigurator
                 this.BtnGuardar.Enabled = true;
                 this.btnTest.Enabled = true;
             }
-
-            this.CleanTextFields();
         }
 
         /// <summary>

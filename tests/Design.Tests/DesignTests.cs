@@ -288,6 +288,21 @@ public class DesignTests
     }
 
     [Fact]
+    public void GridlinesCopyWithAnUnreadableWidthCopiesTheCurrentWidth()
+    {
+        chart.Gridlines.HorizontalGridlines.Width = 3;
+        Exception error = null;
+        Edit(f =>
+        {
+            f.tbGridlinesHorizontalWidth.Text = "";
+            error = Try(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.btnGridlinesVerticalCopy, new object[] { EventArgs.Empty }));
+            f.btnOK.PerformClick();
+        });
+        Assert.Null(error);
+        Assert.Equal(3, chart.Gridlines.VerticalGridlines.Width);
+    }
+
+    [Fact]
     public void HatchStylePickedForTheLegendIsTheOneStored()
     {
         Edit(f => { f.cbLegendHatchStyle.SelectedItem = "Vertical"; f.btnOK.PerformClick(); });

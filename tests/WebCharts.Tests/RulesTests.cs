@@ -49,11 +49,19 @@ namespace WebCharts.Tests
 
             chart.GetBitmap().Dispose();
 
-            ChartAxis y = chart.YAxis;
+            ChartYAxis y = chart.YAxis;
             Assert.Equal(0, y.MinValue);
             Assert.InRange(y.MaxValue, 95, 200);
             ChartAxis x = chart.XAxis;
             Assert.Equal(3, x.Items.Count);
+
+            // the extended style holds two items back on each drawing, not more on every one
+            y.AxisStyle = ChartYAxisStyle.Extended;
+            chart.GetBitmap().Dispose();
+            int extendedCount = y.Items.Count;
+            chart.GetBitmap().Dispose();
+            Assert.Equal(extendedCount, y.Items.Count);
+            Assert.Equal(8, y.MaxItemsCount);
         }
 
         [Fact]
@@ -132,6 +140,13 @@ namespace WebCharts.Tests
             bars.CreateSeries("A", Color.Green, ChartSeriesType.StackedBar100).SetValues(1, 2, 3);
             bars.CreateSeries("B", Color.Blue, ChartSeriesType.StackedBar100).SetValues(3, 2);
             bars.GetBitmap().Dispose();
+
+            // a data table whose later series is the longest
+            RadChart table = NewChart();
+            table.DataTable.Visible = true;
+            table.CreateSeries("A", Color.Green, ChartSeriesType.Bar).SetValues(1, 2);
+            table.CreateSeries("B", Color.Blue, ChartSeriesType.Bar).SetValues(3, 2, 1);
+            table.GetBitmap().Dispose();
 
             // a horizontal Bezier of five items, with its shadow
             RadChart bezier = NewChart();

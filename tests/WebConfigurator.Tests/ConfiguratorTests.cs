@@ -35,10 +35,10 @@ namespace WebConfigurator.Tests
                 Assert.Equal(Path.Combine(folder, "Web.config"), ConfigurationManager.AppSettings["RutaConsola"]);
                 Assert.True(ui.Get<Control>("BtnGuardar").Enabled);
                 Assert.True(ui.Get<Control>("btnTest").Enabled);
-                // The engine comes from the file; the constructor then empties the text boxes.
                 Assert.Equal(1, ui.Get<ComboBox>("cmboDbEngine").SelectedIndex);
                 Assert.False(ui.Get<Control>("txtDataBase").Visible);
-                Assert.Equal(string.Empty, ui.Text("txtServer"));
+                Assert.Equal("AVSTNS", ui.Text("txtServer"));
+                Assert.Equal("avs", ui.Text("txtUser"));
             });
             Assert.Equal(before, File.ReadAllText(Path.Combine(folder, "Web.config")));
         }
@@ -103,7 +103,7 @@ namespace WebConfigurator.Tests
         public void Save_WritesEncryptsAndReopensWithTheSavedValues()
         {
             string file = Path.Combine(SampleSite.SqlServer(), "Web.config");
-            const string url = "https://licencias.local/AVS/LicenseService.asmx";
+            const string url = "https://licencias.local:8443/AVS/LicenseService.asmx";
             FormDriver.Run(ui =>
             {
                 ui.Show(new Configurator());

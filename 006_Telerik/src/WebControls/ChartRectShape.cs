@@ -372,11 +372,11 @@ namespace Telerik.WebControls
 		}
 
         /// <summary>
-        /// Checks whether the shape values are not equal to the defaults.
+        /// Checks whether the shape values are still the defaults: the negation of IsSet.
         /// </summary>
 		public bool IsUnset()
 		{
-			return IsSet();
+			return !IsSet();
 		}
 
         /// <summary>

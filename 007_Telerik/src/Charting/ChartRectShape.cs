@@ -365,8 +365,7 @@ namespace Telerik.Charting
 		/// <returns></returns>
 		public bool IsUnset()
 		{
-			// Despite its name, this returns the base IsSet result unchanged.
-			return base.IsSet();
+			return !base.IsSet();
 		}
 
         /// <summary>

@@ -622,15 +622,14 @@ namespace Telerik.Charting
 
         /// <summary>
         /// Copies the vertical settings onto the horizontal gridlines. The values are read from the
-        /// vertical controls rather than from the model. A width typed in the vertical box but not
-        /// yet committed is therefore copied as shown.
+        /// vertical controls rather than from the model. The vertical width box is committed first
+        /// through its Leave handler, which puts back a text that does not parse.
         /// </summary>
         private void btnGridlinesHorizontalCopy_Click(object sender, EventArgs e)
         {
+            tbGridlinesVerticalWidth_Leave(sender, e);
             SetNewValue(typeof(ChartHorizontalGridlines), "Visible",     BaseChart.Chart.Gridlines.HorizontalGridlines, cbxGridlinesVerticalVisible.Checked);
             SetNewValue(typeof(ChartHorizontalGridlines), "Color",       BaseChart.Chart.Gridlines.HorizontalGridlines, this.btnGridlinesVerticalColor.BackColor);
-            // Unlike the Leave handlers, this conversion has no Trim and no fallback, so the text
-            // must already be a valid integer.
             SetNewValue(typeof(ChartHorizontalGridlines), "Width",       BaseChart.Chart.Gridlines.HorizontalGridlines, Convert.ToInt32(tbGridlinesVerticalWidth.Text)); 
             SetNewValue(typeof(ChartHorizontalGridlines), "LayoutStyle", BaseChart.Chart.Gridlines.HorizontalGridlines, cbGridlinesVerticalLayoutStyle.SelectedIndex); 
             SetNewValue(typeof(ChartHorizontalGridlines), "PenStyle",    BaseChart.Chart.Gridlines.HorizontalGridlines, cbGridlinesVerticalPenStyle.SelectedIndex);
@@ -696,10 +695,10 @@ namespace Telerik.Charting
         /// </summary>
         private void btnGridlinesVerticalCopy_Click(object sender, EventArgs e)
         {
+            tbGridlinesHorizontalWidth_Leave(sender, e);
             SetNewValue(typeof(ChartVerticalGridlines),"Visible", BaseChart.Chart.Gridlines.VerticalGridlines,  this.cbxGridlinesHorizontalVisible.Checked);
             SetNewValue(typeof(ChartVerticalGridlines),"Color", BaseChart.Chart.Gridlines.VerticalGridlines, this.btnGridlinesHorizontalColor.BackColor);
-            // No Trim or fallback is applied here; the horizontal width text is converted as it
-            // stands.
+            // The box was committed above, so its text is a valid width.
             SetNewValue(typeof(ChartVerticalGridlines),"Width", BaseChart.Chart.Gridlines.VerticalGridlines, Convert.ToInt32(tbGridlinesHorizontalWidth.Text)); 
             SetNewValue(typeof(ChartVerticalGridlines),"LayoutStyle", BaseChart.Chart.Gridlines.VerticalGridlines, this.cbGridlinesHorizontalLayoutStyle.SelectedIndex); 
             SetNewValue(typeof(ChartVerticalGridlines),"PenStyle", BaseChart.Chart.Gridlines.VerticalGridlines,  this.cbGridlinesHorizontalPenStyle.SelectedIndex);

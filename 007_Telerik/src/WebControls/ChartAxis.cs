@@ -717,22 +717,21 @@ namespace Telerik.WebControls
 						break;
 				}
 
+				int maxItemsCount = m_maxItemsCount;
 				switch (m_axisStyle)
 				{
 					case ChartYAxisStyle.Normal:
 						break;
 					case ChartYAxisStyle.Extended:
-						// This lowers the stored m_maxItemsCount field, not a local copy, so the
-						// reduction carries into later calls. The floor below keeps it at 2 or
-						// more. Two slots are held back for the extra step added at each end
-						// further down.
-						m_maxItemsCount -= 2;
+						// Two slots are held back for the extra step added at each end further
+						// down. The floor below keeps at least 2.
+						maxItemsCount -= 2;
 						break;
 				}
 
-				if (m_maxItemsCount < 2)
+				if (maxItemsCount < 2)
 				{
-					m_maxItemsCount = 2;
+					maxItemsCount = 2;
 				}
 				double step = DefaultStep;
 
@@ -743,7 +742,7 @@ namespace Telerik.WebControls
 					// with deg 1 and ceils to 2, so the step is 20 and the axis runs 0..100.
 					// Example: a raw step of 0.37 scales to 3.7, ceils to 4 and is raised to 5, so
 					// the step is 0.5.
-					double value = (maxViewValue - minViewValue) / m_maxItemsCount;
+					double value = (maxViewValue - minViewValue) / maxItemsCount;
 					double inverse = value;
 					int deg = 0;
 					if (value >= 1)
@@ -1214,26 +1213,25 @@ namespace Telerik.WebControls
 					break;
 			}
 
+			int maxItemsCount = m_maxItemsCount;
 			switch (m_axisStyle)
 			{
 				case ChartYAxisStyle.Normal:
 					break;
 				case ChartYAxisStyle.Extended:
-					// This also lowers the stored field, so repeated calls keep shrinking it down
-					// to the floor of 2.
-					m_maxItemsCount -= 2;
+					maxItemsCount -= 2;
 					break;
 			}
 
-			if (m_maxItemsCount < 2)
+			if (maxItemsCount < 2)
 			{
-				m_maxItemsCount = 2;
+				maxItemsCount = 2;
 			}
 			double step = DefaultStep;
 
 			if (minValue < maxValue)
 			{
-				double value = (maxValue - minValue) / m_maxItemsCount;
+				double value = (maxValue - minValue) / maxItemsCount;
 				double inverse = value;
 				int deg = 0;
 				if (value >= 1)

@@ -63,11 +63,16 @@ namespace Telerik.WebControls
 		/// <param name="_seriesCollection">The series to show in the table.</param>
 		private void FillData(ChartSeriesCollection _seriesCollection)
 		{
-			// Row 0 is the header row and rows 1..n are the series. Every row is sized from the
-			// first series' item count, so the X axis item count and every series' item count must
-			// not exceed it.
+			// Row 0 is the header row and rows 1..n are the series. Every row has a column for each
+			// X axis item and each item of the longest series; cells that nothing fills stay null
+			// and are drawn empty.
+			int columnCount = this.Chart.XAxis.Items.Count;
+			foreach (ChartSeries series in _seriesCollection)
+			{
+				columnCount = Math.Max(columnCount, series.Items.Count);
+			}
 			Data = new object[_seriesCollection.Count + 1];
-			Data[0] = new object[_seriesCollection[0].Items.Count + 1];
+			Data[0] = new object[columnCount + 1];
 			((object[])Data[0])[0] = "";
 			int column = 1;
 			foreach (ChartAxisItem axisItem in this.Chart.XAxis.Items)
@@ -78,7 +83,7 @@ namespace Telerik.WebControls
 			// colours from Chart.Series[i - 1].
 			for (int row = 1; row < Data.Length; row++)
 			{
-				Data[row] = new object[_seriesCollection[0].Items.Count + 1];
+				Data[row] = new object[columnCount + 1];
 				((object[])Data[row])[0] = _seriesCollection[row - 1].Name;
 				column = 1;
 				foreach (ChartSeriesItem seriesItem in _seriesCollection[row - 1].Items)

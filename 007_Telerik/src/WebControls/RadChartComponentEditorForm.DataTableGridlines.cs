@@ -97,12 +97,12 @@ namespace Telerik.WebControls
 
 		private void btnDataTableBgSecondColor_Click(object sender, EventArgs e)
 		{
-			SelectAndApplyColor((Button)sender, typeof(Telerik.Charting.ChartRectShape), "MainColor", BaseChart.DataTable.Background);
+			SelectAndApplyColor((Button)sender, typeof(Telerik.Charting.ChartRectShape), "SecondColor", BaseChart.DataTable.Background);
 		}
 
 		private void btnDataTableBgMainColor_Click(object sender, EventArgs e)
 		{
-			SelectAndApplyColor((Button)sender, typeof(Telerik.Charting.ChartRectShape), "SecondColor", BaseChart.DataTable.Background);
+			SelectAndApplyColor((Button)sender, typeof(Telerik.Charting.ChartRectShape), "MainColor", BaseChart.DataTable.Background);
 		}
 
 		/// <summary>
@@ -291,10 +291,12 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// Copies the vertical side onto the horizontal gridlines. Values are read from the
 		/// vertical controls, not from the chart object, so the copy uses whatever those controls
-		/// show at the moment of the click.
+		/// show at the moment of the click; the width box is committed first through its Leave
+		/// handler, which puts back a text that does not parse.
 		/// </summary>
 		private void btnGridlinesHorizontalCopy_Click(object sender, EventArgs e)
 		{
+			tbGridlinesVerticalWidth_Leave(sender, e);
 			SetNewValue(typeof(Telerik.Charting.ChartHorizontalGridlines), "Visible", BaseChart.Gridlines.HorizontalGridlines, cbxGridlinesVerticalVisible.Checked);
 			SetNewValue(typeof(Telerik.Charting.ChartHorizontalGridlines), "Color", BaseChart.Gridlines.HorizontalGridlines, btnGridlinesVerticalColor.BackColor);
 			SetNewValue(typeof(Telerik.Charting.ChartHorizontalGridlines), "Width", BaseChart.Gridlines.HorizontalGridlines, Convert.ToInt32(this.tbGridlinesVerticalWidth.Text));
@@ -361,6 +363,7 @@ namespace Telerik.WebControls
 		/// </summary>
 		private void btnGridlinesVerticalCopy_Click(object sender, EventArgs e)
 		{
+			tbGridlinesHorizontalWidth_Leave(sender, e);
 			SetNewValue(typeof(Telerik.Charting.ChartVerticalGridlines), "Visible", BaseChart.Gridlines.VerticalGridlines, cbxGridlinesHorizontalVisible.Checked);
 			SetNewValue(typeof(Telerik.Charting.ChartVerticalGridlines), "Color", BaseChart.Gridlines.VerticalGridlines, btnGridlinesHorizontalColor.BackColor);
 			SetNewValue(typeof(Telerik.Charting.ChartVerticalGridlines), "Width", BaseChart.Gridlines.VerticalGridlines, Convert.ToInt32(this.tbGridlinesHorizontalWidth.Text));

@@ -16,11 +16,12 @@ namespace Telerik.WebControls.Design.Wizard
 		/// <summary>
 		/// Copies the horizontal gridline settings onto the vertical gridlines. The order matters:
 		/// the combo indexes are written as the enum values, so both combos must list the same
-		/// members in the same order. An empty or non-numeric width text makes Convert.ToInt32
-		/// throw here, because unlike the axis width handlers there is no fallback.
+		/// members in the same order. The width box is committed first through its Leave handler,
+		/// so an empty or non-numeric text is put back to the current width before it is copied.
 		/// </summary>
 		private void btnGridlinesVerticalCopy_Click(object sender, System.EventArgs e)
 		{
+			tbGridlinesHorizontalWidth_Leave(sender, e);
 			SetNewValue(typeof(ChartVerticalGridlines), "Visible", BaseChart.Gridlines.VerticalGridlines, cbxGridlinesHorizontalVisible.Checked);
 			SetNewValue(typeof(ChartVerticalGridlines), "Color", BaseChart.Gridlines.VerticalGridlines, btnGridlinesHorizontalColor.BackColor);
 			SetNewValue(typeof(ChartVerticalGridlines), "Width", BaseChart.Gridlines.VerticalGridlines, Convert.ToInt32(tbGridlinesHorizontalWidth.Text));

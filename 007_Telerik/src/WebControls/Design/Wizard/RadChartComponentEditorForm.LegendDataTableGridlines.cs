@@ -854,8 +854,9 @@ namespace Telerik.WebControls.Design.Wizard
 		private void btnGridlinesHorizontalCopy_Click(object sender, System.EventArgs e)
 		{
 			// The horizontal gridlines take their settings from the vertical controls as they
-			// stand on the form, not from the chart's vertical gridlines. The width text is
-			// converted here without the fallback used by the Leave handlers.
+			// stand on the form, not from the chart's vertical gridlines. The width box is
+			// committed first through its Leave handler, which puts back a text that does not parse.
+			tbGridlinesVerticalWidth_Leave(sender, e);
 			SetNewValue(typeof(ChartHorizontalGridlines), "Visible", BaseChart.Gridlines.HorizontalGridlines, cbxGridlinesVerticalVisible.Checked);
 			SetNewValue(typeof(ChartHorizontalGridlines), "Color", BaseChart.Gridlines.HorizontalGridlines, btnGridlinesVerticalColor.BackColor);
 			SetNewValue(typeof(ChartHorizontalGridlines), "Width", BaseChart.Gridlines.HorizontalGridlines, Convert.ToInt32(tbGridlinesVerticalWidth.Text));
