@@ -66,11 +66,7 @@ namespace Telerik.WebControls
 			// Row 0 is the header row and rows 1..n are the series. Every row has a column for each
 			// X axis item and each item of the longest series; cells that nothing fills stay null
 			// and are drawn empty.
-			int columnCount = this.Chart.XAxis.Items.Count;
-			foreach (ChartSeries series in _seriesCollection)
-			{
-				columnCount = Math.Max(columnCount, series.Items.Count);
-			}
+			int columnCount = Math.Max(this.Chart.XAxis.Items.Count, _seriesCollection.GetMaxItemsCount());
 			Data = new object[_seriesCollection.Count + 1];
 			Data[0] = new object[columnCount + 1];
 			((object[])Data[0])[0] = "";
